@@ -1,5 +1,5 @@
 using System;
-using CPDAInterface.cpdaControls;
+using static CPDAInterface.cpdaControls;
 
 namespace CPDAexplorer
 {

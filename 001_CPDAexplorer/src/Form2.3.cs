@@ -15,7 +15,6 @@ using System.Drawing.Printing;
 using System.Reflection;
 using System.Resources;
 using System.Globalization;
-using SygnalProcessing;
 using Microsoft.Office.Interop.Word;
 using Word = Microsoft.Office.Interop.Word;
 

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Windows.Forms;
 using CPDAInterface;
 using System.Media;
-using CPDAInterface.DataControls;
 using XLSExport;
 using static CPDAInterface.cpdaControls;
 using iTextSharp.text;

@@ -135,4 +135,16 @@ namespace CPDAexplorer
         }
         #endregion
     }
+
+    /// <summary>
+    /// Report file formats; the value is the index in the settings dialog's format list.
+    /// </summary>
+    [Serializable]
+    public enum ReportFormat { MSWordDoc = 0, Pdf = 1 }
+
+    /// <summary>
+    /// Link to the device.
+    /// </summary>
+    [Serializable]
+    public enum DataInterface { USB, WLAN }
 }

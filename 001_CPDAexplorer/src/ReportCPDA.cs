@@ -595,7 +595,7 @@ namespace CPDAexplorer
                 if (this.Data.PDlevelA == 0)
                     testCell = new PdfPCell(new Phrase("---", baseReg));
                 else
-                    testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLowLevelA / 1000, 1).ToString("0.0"), baseReg));
+                    testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLowLevelA / 1000.0, 1).ToString("0.0"), baseReg));
                 testCell.VerticalAlignment = 1;
                 testTable.AddCell(testCell);
 
@@ -610,7 +610,7 @@ namespace CPDAexplorer
                     if (this.Data.PDlevelA == 0)
                         testCell = new PdfPCell(new Phrase("---", baseReg));
                     else
-                        testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelA / 1000, 1).ToString("0.0"), baseReg));
+                        testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelA / 1000.0, 1).ToString("0.0"), baseReg));
                     testCell.VerticalAlignment = 1;
                     testTable.AddCell(testCell);
                 }
@@ -643,7 +643,7 @@ namespace CPDAexplorer
                 if (this.Data.PDlevelB == 0)
                     testCell = new PdfPCell(new Phrase("---", baseReg));
                 else
-                    testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLowLevelB / 1000, 1).ToString("0.0"), baseReg));
+                    testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLowLevelB / 1000.0, 1).ToString("0.0"), baseReg));
                 testCell.VerticalAlignment = 1;
                 testTable.AddCell(testCell);
 
@@ -656,7 +656,7 @@ namespace CPDAexplorer
                     if (this.Data.PDlevelB == 0)
                         testCell = new PdfPCell(new Phrase("---", baseReg));
                     else
-                        testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelB / 1000, 1).ToString("0.0"), baseReg));
+                        testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelB / 1000.0, 1).ToString("0.0"), baseReg));
                     testCell.VerticalAlignment = 1;
                     testTable.AddCell(testCell);
                 }
@@ -689,7 +689,7 @@ namespace CPDAexplorer
                 if (this.Data.PDlevelC == 0)
                     testCell = new PdfPCell(new Phrase("---", baseReg));
                 else
-                    testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLowLevelC / 1000, 1).ToString("0.0"), baseReg));
+                    testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLowLevelC / 1000.0, 1).ToString("0.0"), baseReg));
                 testCell.VerticalAlignment = 1;
                 testTable.AddCell(testCell);
 
@@ -702,7 +702,7 @@ namespace CPDAexplorer
                     if (this.Data.PDlevelC == 0)
                         testCell = new PdfPCell(new Phrase("---", baseReg));
                     else
-                        testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelC / 1000, 1).ToString("0.0"), baseReg));
+                        testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelC / 1000.0, 1).ToString("0.0"), baseReg));
                     testCell.VerticalAlignment = 1;
                     testTable.AddCell(testCell);
                 }
@@ -952,7 +952,7 @@ namespace CPDAexplorer
                     // decimal. For example, 12345 becomes 12.345 and is printed as "12.3".
                     if (this.Data.FLevelA == 0)
                         vlyCell2 = new PdfPCell(new Phrase("---", baseReg));
-                    else vlyCell2 = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelA / 1000, 3).ToString("0.0"), baseReg));
+                    else vlyCell2 = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelA / 1000.0, 3).ToString("0.0"), baseReg));
                     vlyCell2.BackgroundColor = BaseColor.YELLOW; vlyCell2.VerticalAlignment = 1;
                     vlyTable2.AddCell(vlyCell2);
 
@@ -978,7 +978,7 @@ namespace CPDAexplorer
 
                     if (this.Data.FLevelB == 0)
                         vlyCell2 = new PdfPCell(new Phrase("---", baseReg));
-                    else vlyCell2 = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelB / 1000, 3).ToString("0.0"), baseReg));
+                    else vlyCell2 = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelB / 1000.0, 3).ToString("0.0"), baseReg));
                     vlyCell2.BackgroundColor = BaseColor.YELLOW; vlyCell2.VerticalAlignment = 1;
                     vlyTable2.AddCell(vlyCell2);
 
@@ -1004,7 +1004,7 @@ namespace CPDAexplorer
 
                     if (this.Data.FLevelC == 0)
                         vlyCell2 = new PdfPCell(new Phrase("---", baseReg));
-                    else vlyCell2 = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelC / 1000, 3).ToString("0.0"), baseReg));
+                    else vlyCell2 = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelC / 1000.0, 3).ToString("0.0"), baseReg));
                     vlyCell2.BackgroundColor = BaseColor.YELLOW; vlyCell2.VerticalAlignment = 1;
                     vlyTable2.AddCell(vlyCell2);
 

@@ -1,5 +1,3 @@
-using AnalyseNS;
-using CPDAinterface;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

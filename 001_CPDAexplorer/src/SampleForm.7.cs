@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Steema.TeeChart;
 using Steema.TeeChart.Drawing;
-using MND_Math;
 using System.Drawing.Imaging;
 using Drawing = System.Drawing;
 using System.Drawing.Printing;

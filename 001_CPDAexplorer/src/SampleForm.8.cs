@@ -16,27 +16,6 @@ namespace CPDAexplorer
 {
 	public partial class SampleForm : Form
 	{
-		public PDprogramm Sample;
-		private ProgrammSettings PS;
-		private PDmapNew PDM;
-		private double Cur1Pos;
-		private double Cur2Pos;
-		private FileHeader SHeader;
-		private TabControl tabControl2;
-		private TChart tChart4;
-		private TChart tChart3;
-		private Panel panel1;
-		private TabPage tabPage12;
-		private SplitContainer splitContainer1;
-		private TChart tChartAverage;
-		private NumericUpDown numericUpDownPcentCorrelation;
-		private ListView listViewAverage;
-		private TextBox textBox1;
-		private bool Saved;
-		private double PDFilterAmpl;
-		private int currentaverage;
-		private int CurrentList;
-		private IContainer components;
 
 		private void textBox1_TextChanged(object sender, EventArgs e)
 		{

@@ -8,9 +8,7 @@ using System.Runtime.InteropServices;
 using System.Drawing.Imaging;
 using System.Drawing;
 
-using CPDAInterface.cpdaControls;
-using CPDAInterface.basicControls;
-using CPDAInterface.IMPExport;
+using static CPDAInterface.cpdaControls;
 
 using XLSExport;
 using iTextSharp;
@@ -429,8 +427,6 @@ namespace CPDAexplorer
       int CMaxLeft;
       #endregion
 
-      private TempContainer TempStrReport;
-      private FileHandler tFile;
 	/// <summary>
 	/// чтение формы отчета
 	/// </summary>
@@ -482,7 +478,7 @@ namespace CPDAexplorer
             }
             catch
             {
-                TempStrReport = new CPDAInterface.TempContainer();
+                TempStrReport = new CPDAexplorer.TempContainer();
                 TempStrReport.SetStringCount(20);
                 for (int i = 0; i < 20; i++)
                 {

@@ -5,7 +5,7 @@ using System.Drawing;
 
 using System.Threading;
 using System.Globalization;
-using CPDAInterface.cpdaControls;
+using static CPDAInterface.cpdaControls;
 using Steema.TeeChart.Drawing;
 using Steema.TeeChart.Styles;
 

@@ -2,14 +2,12 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using A.Tools;
 using Microsoft.Office.Interop.Word;
 using Word = Microsoft.Office.Interop.Word;
 using CPDAInterface;
-using CPDAInterface.cpdaControls;
+using static CPDAInterface.cpdaControls;
 using CPDAexplorer.Properties;
 using Point = System.Drawing.Point;
-using SortItem = A.Tools.SortItem;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.IO;
-using SygnalProcessing;
 using Steema.TeeChart;
 using System.Xml.Serialization;
 
