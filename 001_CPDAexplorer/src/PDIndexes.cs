@@ -113,4 +113,19 @@ namespace CPDAexplorer
 			_Indexes = null;
 		}
 	}
+
+	/// <summary>
+	/// A cell of a PD map: X and Y are the cell's column and row.
+	/// </summary>
+	public class MapCoordinats
+	{
+		public MapCoordinats(int x, int y)
+		{
+			X = x;
+			Y = y;
+		}
+
+		public int X { get; set; }
+		public int Y { get; set; }
+	}
 }

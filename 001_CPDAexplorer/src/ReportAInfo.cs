@@ -87,4 +87,20 @@ namespace CPDAexplorer
 
       
     }
+
+    /// <summary>
+    /// A chart image of the report's annex with its description.
+    /// </summary>
+    [Serializable()]
+    public class GraphItem
+    {
+        public GraphItem(System.Drawing.Bitmap image, string description)
+        {
+            Image = image;
+            Description = description;
+        }
+
+        public System.Drawing.Bitmap Image { get; set; }
+        public string Description { get; set; }
+    }
 }
