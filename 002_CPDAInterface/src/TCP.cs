@@ -55,8 +55,61 @@ namespace CPDAInterface
     }
     class CPDATcpClient
     {
+        TcpClient client;
+        NetworkStream stream;
+
         public CPDATcpClient()
         {
+        }
+
+        public bool Connect(System.Net.IPEndPoint ep, int timeout)
+        {
+            client = new TcpClient();
+            try
+            {
+                IAsyncResult ar = client.BeginConnect(ep.Address, ep.Port, null, null);
+                if (!ar.AsyncWaitHandle.WaitOne(timeout)) { Close(); return false; }
+                client.EndConnect(ar);
+                client.NoDelay = true;
+                stream = client.GetStream();
+                return true;
+            }
+            catch (Exception) { Close(); return false; }
+        }
+
+        public bool Write(byte[] buf, int count)
+        {
+            try { stream.Write(buf, 0, count); return true; }
+            catch (Exception) { return false; }
+        }
+
+        public bool Read(byte[] buf, int offset, int count, int timeout)
+        {
+            try
+            {
+                stream.ReadTimeout = timeout;
+                while (count > 0)
+                {
+                    int n = stream.Read(buf, offset, count);
+                    if (n <= 0) return false;
+                    offset += n; count -= n;
+                }
+                return true;
+            }
+            catch (Exception) { return false; }
+        }
+
+        public void Discard()
+        {
+            try { while (stream.DataAvailable) stream.ReadByte(); }
+            catch (Exception) { }
+        }
+
+        public void Close()
+        {
+            try { if (client != null) client.Close(); }
+            catch (Exception) { }
+            client = null; stream = null;
         }
     }
 }
