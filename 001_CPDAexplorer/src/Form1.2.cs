@@ -151,8 +151,10 @@ namespace CPDAexplorer {
 				if(PS.Save()) {
 					translate();
 				}
-				// Changing the destination drops the current link.
-				if(oldSocket != PS.DestSocket) {
+				// Changing the destination or the link type drops the current link.
+				if(!oldSocket.Equals(PS.DestSocket) || CPDAInterface.DataProcess.UseUSB != (PS.Dinterface == DataInterface.USB)) {
+					CPDAInterface.DataProcess.UseUSB = PS.Dinterface == DataInterface.USB;
+					CPDAInterface.DataProcess.EndPoint = PS.DestSocket;
 					CPDAInterface.DataProcess.LinkConnect = false;
 				}
 				if(oldLang != PS.Language) {

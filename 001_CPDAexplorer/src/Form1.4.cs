@@ -55,7 +55,8 @@ namespace CPDAexplorer
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(culture);
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(culture);
             }
-            CPDAInterface.DataProcess.SetLink(PS.Dinterface == DataInterface.USB, PS.DestSocket);
+            CPDAInterface.DataProcess.UseUSB = PS.Dinterface == DataInterface.USB;
+            CPDAInterface.DataProcess.EndPoint = PS.DestSocket;
 
             InitializeComponent();
             toolStrip1.Visible = PS.enableTool;
