@@ -10,6 +10,10 @@ namespace CPDAexplorer {
 			if(PDP == null) {
 				// Выборка не существует, создаем
 				PDP = new PDprogramm(PS);
+				// The new sample's firm, department, cable and comment come from createPDPform.
+				createPDPform cf = new createPDPform(PS);
+				cf.ShowDialog();
+				if(cf.dataOK) { PDP.Firm = cf.tFirm; PDP.Departament = cf.tDepartament; PDP.Cable = cf.tCable; PDP.Comment = cf.tComment; }
 				toolStripStatusLabel2.ForeColor = System.Drawing.Color.Green;
 				Sample = new SampleForm(PDP, "", false, PS);
 				Sample.FormClosed += new System.Windows.Forms.FormClosedEventHandler(Sample_FormClosed);

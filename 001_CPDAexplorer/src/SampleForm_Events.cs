@@ -122,6 +122,7 @@ namespace CPDAexplorer
                 case 68: перейтиНаСледующийToolStripMenuItem_Click(sender, e); break;
                 case 87: принятьToolStripMenuItem_Click(sender, e); break;
                 case 83: очиститьToolStripMenuItem_Click(sender, e); break;
+                case 32: SpaceDown = true; break;
             }
         }
 
