@@ -38,9 +38,8 @@ namespace CPDADevice
         readonly DateTime powerOn = DateTime.Now;
 
         byte[] esetup, cable, setup, hvc, analog, testHdr, calib;
-        // The last measurement: header (Hdr), LF, PD and current samples.
-        byte[] hdr;
-        int[] lf, pd, tan;
+        // The last measurement: header (Hdr), LF, PD and current samples (Int32 little-endian).
+        byte[] hdr, lf, pd, tan;
         readonly List<byte[]> stored = new List<byte[]>();
 
         Job job = Job.None;
@@ -141,15 +140,14 @@ namespace CPDADevice
                     case 0x3025: return Part(hvc, p1 | (p2 << 16), ref code);
                     case 0x3034: return calib == null ? Refuse(ref code) : Part(calib, p1 | (p2 << 16), ref code);
                     case 0x3014: return hdr == null ? Refuse(ref code) : Part(hdr, p1 | (p2 << 16), ref code);
-                    case 0x3015: return lf == null ? Refuse(ref code) : Part(Bytes(lf), p1 | (p2 << 16), ref code);
-                    case 0x3032: return tan == null ? Refuse(ref code) : Part(Bytes(tan), p1 | (p2 << 16), ref code);
+                    case 0x3015: return lf == null ? Refuse(ref code) : Part(lf, p1 | (p2 << 16), ref code);
+                    case 0x3032: return tan == null ? Refuse(ref code) : Part(tan, p1 | (p2 << 16), ref code);
                     case 0x3016:
                         {
                             // Reading at the end gives an empty answer, which ends the download.
                             if (pd == null) return Refuse(ref code);
-                            byte[] all = Bytes(pd);
                             int off = p1 | (p2 << 16);
-                            return off >= all.Length ? new byte[0] : Part(all, off, ref code);
+                            return off >= pd.Length ? new byte[0] : Part(pd, off, ref code);
                         }
                     case 0x3018: return Write(ref esetup, data, ref code);
                     case 0x3009: return Write(ref cable, data, ref code);
@@ -500,9 +498,10 @@ namespace CPDADevice
 
             double f = h.FreqLF;
             double uCount = u / (h.Dparams.kofUItoV * h.Dparams.kofU);
-            lf = new int[h.NLF];
-            for (int i = 0; i < lf.Length; i++)
-                lf[i] = (int)Math.Round(uCount * Math.Sin(2 * Math.PI * f * i / h.RegLFFreq) + Noise(uCount * 0.001));
+            int[] v = new int[h.NLF];
+            for (int i = 0; i < v.Length; i++)
+                v[i] = (int)Math.Round(uCount * Math.Sin(2 * Math.PI * f * i / h.RegLFFreq) + Noise(uCount * 0.001));
+            lf = Bytes(v);
 
             tan = null;
             if (kind == Job.Tan)
@@ -512,9 +511,9 @@ namespace CPDADevice
                 double c = 0.2e-9 * len;                        // 0.2 nF per metre
                 double iAmp = u * 2 * Math.PI * f * c / (h.Dparams.kofUItoV * h.Dparams.kofI);
                 double shift = Math.PI / 2 - Math.Atan(0.004);
-                tan = new int[h.NLF];
-                for (int i = 0; i < tan.Length; i++)
-                    tan[i] = (int)Math.Round(iAmp * Math.Sin(2 * Math.PI * f * i / h.RegLFFreq + shift) + Noise(iAmp * 0.001));
+                for (int i = 0; i < v.Length; i++)
+                    v[i] = (int)Math.Round(iAmp * Math.Sin(2 * Math.PI * f * i / h.RegLFFreq + shift) + Noise(iAmp * 0.001));
+                tan = Bytes(v);
             }
 
             int block = cpdaControls.cInd(h.Dparams.nReg);
@@ -522,7 +521,7 @@ namespace CPDADevice
             h.NPart = (uint)nPart;
             h.NpPD = (uint)(nPart * block);
             h.PDMsize = h.NpPD * 4;
-            pd = MakePD(h, nPart, block, kind == Job.SmallReg);
+            pd = Bytes(MakePD(h, nPart, block, kind == Job.SmallReg));
 
             Hdr hd = new Hdr();
             hd.Dirs = new byte[144];
@@ -570,8 +569,8 @@ namespace CPDADevice
         {
             FileHeader h = From<Hdr>(hdr).Meas;
             List<byte> f = new List<byte>(hdr);
-            if (h.typeFile == 0) { f.AddRange(Bytes(lf)); f.AddRange(Bytes(pd)); }
-            if (h.typeFile == 3) { f.AddRange(Bytes(lf)); f.AddRange(Bytes(tan)); }
+            if (h.typeFile == 0) { f.AddRange(lf); f.AddRange(pd); }
+            if (h.typeFile == 3) { f.AddRange(lf); f.AddRange(tan); }
             return f.ToArray();
         }
 
