@@ -275,7 +275,6 @@ namespace CPDAInterface
             for (int i = 0; i < len; i++)
                 txBuff[10 + i] = (data != null && i < data.Length) ? data[i] : (byte)0;
             Put16(txBuff, 10 + len, CRC16(txBuff, 10 + len));
-            if (tcp != null) tcp.Discard();
             if (!Write(txBuff, 12 + len))
                 return 0;
             DateTime end = DateTime.Now.AddMilliseconds(ReadTimeout);

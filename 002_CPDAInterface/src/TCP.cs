@@ -99,12 +99,6 @@ namespace CPDAInterface
             catch (Exception) { return false; }
         }
 
-        public void Discard()
-        {
-            try { while (stream.DataAvailable) stream.ReadByte(); }
-            catch (Exception) { }
-        }
-
         public void Close()
         {
             try { if (client != null) client.Close(); }
