@@ -44,8 +44,8 @@ namespace CPDAexplorer
         {
             object obj = null;
             // ProgrammSettings.Save writes the settings beside the program; without them the defaults are saved there.
-            if (System.IO.File.Exists(Application.StartupPath + "\\ProgSettings.s30"))
-                new FileHandler().LoadFile(out obj, Application.StartupPath + "\\ProgSettings.s30");
+            if (System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + "\\ProgSettings.s30"))
+                new FileHandler().LoadFile(out obj, System.Windows.Forms.Application.StartupPath + "\\ProgSettings.s30");
             if (obj is ProgrammSettings) PS = (ProgrammSettings)obj;
             else { PS.SetDefaults(); PS.Save(); }
 
