@@ -26,8 +26,8 @@ namespace Steema.TeeChart.Styles
 
         public double this[int index]
         {
-            get { return Items[index]; }
-            set { Items[index] = value; Owner?.Changed(); }
+            get { Owner?.EnsureOrder(); return Items[index]; }
+            set { Owner?.EnsureOrder(); Items[index] = value; Owner?.Changed(); }
         }
 
         public double Maximum
@@ -110,7 +110,7 @@ namespace Steema.TeeChart.Styles
             set { color = value; Changed(); }
         }
 
-        internal void Changed() { chart?.Invalidate(); }
+        internal void Changed() { chart?.DataChanged(); }
 
         internal void AssignDefaultColor(int index)
         {
@@ -119,6 +119,7 @@ namespace Steema.TeeChart.Styles
 
         internal Color PointColor(int i)
         {
+            EnsureOrder();
             Color c = i < colors.Count ? colors[i] : Color.Empty;
             if (!c.IsEmpty) return c;
             if (ColorEach) return palette[i % palette.Length];
@@ -129,19 +130,41 @@ namespace Steema.TeeChart.Styles
         public int Add(double x, double y, Color c) { return Add(x, y, "", c); }
         public int Add(double x, double y, string text) { return Add(x, y, text, Color.Empty); }
 
+        /// <summary>Adds a point. With XValues.Order set, the points are kept sorted by x (sorted on first read).</summary>
         public int Add(double x, double y, string text, Color c)
         {
-            int i = XValues.Items.Count;
-            if (XValues.Order == ValueListOrder.Ascending)
-                while (i > 0 && XValues.Items[i - 1] > x) i--;
-            else if (XValues.Order == ValueListOrder.Descending)
-                while (i > 0 && XValues.Items[i - 1] < x) i--;
-            XValues.Items.Insert(i, x);
-            YValues.Items.Insert(i, y);
-            colors.Insert(i, c);
-            labels.Insert(i, text ?? "");
+            int n = XValues.Items.Count;
+            if (n > 0 && (XValues.Order == ValueListOrder.Ascending && x < XValues.Items[n - 1] ||
+                          XValues.Order == ValueListOrder.Descending && x > XValues.Items[n - 1]))
+                unsorted = true;
+            XValues.Items.Add(x);
+            YValues.Items.Add(y);
+            colors.Add(c);
+            labels.Add(text ?? "");
             Changed();
-            return i;
+            return n;
+        }
+
+        bool unsorted;
+
+        /// <summary>Stable sort of all point columns by x, done once after out-of-order adds.</summary>
+        internal void EnsureOrder()
+        {
+            if (!unsorted) return;
+            unsorted = false;
+            List<double> xs = XValues.Items, ys = YValues.Items;
+            int sign = XValues.Order == ValueListOrder.Descending ? -1 : 1;
+            int[] idx = new int[xs.Count];
+            for (int i = 0; i < idx.Length; i++) idx[i] = i;
+            Array.Sort(idx, (a, b) => { int c = sign * xs[a].CompareTo(xs[b]); return c != 0 ? c : a.CompareTo(b); });
+            double[] x2 = new double[idx.Length], y2 = new double[idx.Length];
+            Color[] c2 = new Color[idx.Length];
+            string[] l2 = new string[idx.Length];
+            for (int i = 0; i < idx.Length; i++) { x2[i] = xs[idx[i]]; y2[i] = ys[idx[i]]; c2[i] = colors[idx[i]]; l2[i] = labels[idx[i]]; }
+            xs.Clear(); xs.AddRange(x2);
+            ys.Clear(); ys.AddRange(y2);
+            colors.Clear(); colors.AddRange(c2);
+            labels.Clear(); labels.AddRange(l2);
         }
 
         /// <summary>Adds pairs from two arrays (x values, y values) of any numeric element type.</summary>
@@ -154,6 +177,7 @@ namespace Steema.TeeChart.Styles
 
         public void Clear()
         {
+            unsorted = false;
             XValues.Items.Clear();
             YValues.Items.Clear();
             colors.Clear();
@@ -163,6 +187,7 @@ namespace Steema.TeeChart.Styles
 
         public void Delete(int index)
         {
+            EnsureOrder();
             XValues.Items.RemoveAt(index);
             YValues.Items.RemoveAt(index);
             colors.RemoveAt(index);
@@ -207,6 +232,7 @@ namespace Steema.TeeChart.Styles
         internal void DrawMarks(System.Drawing.Graphics g)
         {
             if (!Marks.Visible) return;
+            EnsureOrder();
             using (System.Drawing.Font f = Marks.Font.Make())
             using (SolidBrush b = new SolidBrush(Marks.Font.Color))
                 for (int i = 0; i < Count; i++)
@@ -219,6 +245,7 @@ namespace Steema.TeeChart.Styles
 
         internal static void DrawPointer(System.Drawing.Graphics g, SeriesPointer p, int x, int y, Color fill)
         {
+            if (p.HorizSize <= 0 && p.VertSize <= 0) return;
             int w = Math.Max(1, p.HorizSize), h = Math.Max(1, p.VertSize);
             Color pc = p.Pen.Color.IsEmpty ? Color.Black : p.Pen.Color;
             using (SolidBrush b = new SolidBrush(fill))
