@@ -319,7 +319,7 @@ namespace CPDAexplorer {
 
 		private void button3_Click_1(object sender, System.EventArgs e) {
 			double Freq = 0.0, C = 0.0, tg = 0.0;
-			WaitForm wf = new WaitForm(PS);
+			WaitingForm wf = new WaitingForm(CPDAexplorer.Properties.Resources.strWait, 0);
 			wf.Show();
 			wf.Refresh();
 			CPDAInterface.cpdaControls.CalculateTg(ref Freq, ref C, ref tg, ref tChart4,TreeHeader);

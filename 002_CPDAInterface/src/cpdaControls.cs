@@ -2021,6 +2021,8 @@ namespace CPDAInterface
             }
             if (s != null)
             {
+                // The result is the frequency the spline oscillates at.
+                freq = freq2;
                 if (freq > 0)
                 {
                     double w = 2.0 * System.Math.PI * freq;
