@@ -153,6 +153,7 @@ namespace CPDAexplorer {
 				}
 				// Changing the destination drops the current link.
 				if(oldSocket != PS.DestSocket) {
+					CPDAInterface.DataProcess.SetLink(PS.Dinterface == DataInterface.USB, PS.DestSocket);
 					CPDAInterface.DataProcess.LinkConnect = false;
 				}
 				if(oldLang != PS.Language) {

@@ -306,6 +306,7 @@ namespace CPDAexplorer
             textBoxIPadr2.Text = bytes[2].ToString();
             textBoxIPadr3.Text = bytes[3].ToString();
             textBox1.Text = PS.BasePath;
+            if (PS.Dinterface == DataInterface.WLAN) radioButtonWLAN.Checked = true; else radioButtonUSB.Checked = true;
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -326,6 +327,7 @@ namespace CPDAexplorer
                 adr2 = Convert.ToByte(textBoxIPadr2.Text);
                 adr3 = Convert.ToByte(textBoxIPadr3.Text);
                 port = Convert.ToInt32(textBoxPort.Text);
+                if (port < System.Net.IPEndPoint.MinPort || port > System.Net.IPEndPoint.MaxPort) throw new OverflowException();
 
             }
 
@@ -627,9 +629,9 @@ namespace CPDAexplorer
 
         {
 
-            // Unchecking a button raises its handler as well, so a switch raises two handlers and
-            // the language that stays is the one written last.
-            if (radioButton2.Checked) PS.Language = "en"; else { PS.Language = "ru"; }
+            // Unchecking a button raises its handler as well, so only the checked one writes the
+            // language.
+            if (radioButton2.Checked) PS.Language = "en";
 
         }
 
@@ -639,7 +641,7 @@ namespace CPDAexplorer
 
         {
 
-            if (radioButton1.Checked) PS.Language = "ru"; else { PS.Language = "en"; }
+            if (radioButton1.Checked) PS.Language = "ru";
 
         }
 
@@ -684,20 +686,20 @@ namespace CPDAexplorer
         private void radioButton3_CheckedChanged(object sender, EventArgs e)
         {
 
-            if (radioButton3.Checked) PS.Language = "es"; else { PS.Language = "es"; }
+            if (radioButton3.Checked) PS.Language = "es";
 
         }
 
         private void radioButton4_CheckedChanged(object sender, EventArgs e)
         {
 
-            if (radioButton4.Checked) PS.Language = "zh"; else { PS.Language = "zh"; }
+            if (radioButton4.Checked) PS.Language = "zh";
 
         }
 
         private void radioButtonWLAN_CheckedChanged(object sender, EventArgs e)
         {
-
+            PS.Dinterface = radioButtonWLAN.Checked ? DataInterface.WLAN : DataInterface.USB;
         }
 
         private void buttondefault_Click(object sender, EventArgs e)

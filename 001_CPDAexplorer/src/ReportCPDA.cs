@@ -389,7 +389,7 @@ namespace CPDAexplorer
                 if (logoLoad && reportLogo)
                 {
                     // The logo is re-encoded as JPEG before it is embedded.
-                    iTextSharp.text.Image imageheader = iTextSharp.text.Image.GetInstance(img, (System.Drawing.Imaging.ImageFormat.Jpeg));
+                    iTextSharp.text.Image imageheader = iTextSharp.text.Image.GetInstance(ImageBytes(img, System.Drawing.Imaging.ImageFormat.Jpeg));
                     imageheader.Alignment = iTextSharp.text.Image.ALIGN_CENTER;
                     pdfDoc.Add(imageheader);
                 }
@@ -400,10 +400,10 @@ namespace CPDAexplorer
                 // IDENTITY_H allows Cyrillic, Spanish and Chinese text. NOT_EMBEDDED means the
                 // reader has to have the font available.
                 BaseFont baseFont = BaseFont.CreateFont(Application.StartupPath + "\\ARIALUNI.ttf", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
-                iTextSharp.text.Font baseReg = new iTextSharp.text.Font(baseFont, 11, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK);
+                iTextSharp.text.Font baseReg = new iTextSharp.text.Font(baseFont, 11, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
                 iTextSharp.text.Font baseBold = new iTextSharp.text.Font(baseFont, 12, iTextSharp.text.Font.BOLD);
-                iTextSharp.text.Font baseI = new iTextSharp.text.Font(baseFont, 7, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLUE);
-                iTextSharp.text.Font baseIR = new iTextSharp.text.Font(baseFont, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK);
+                iTextSharp.text.Font baseI = new iTextSharp.text.Font(baseFont, 7, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Blue);
+                iTextSharp.text.Font baseIR = new iTextSharp.text.Font(baseFont, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
 
                 iTextSharp.text.Chapter cap = new iTextSharp.text.Chapter(0);
 
@@ -731,7 +731,7 @@ namespace CPDAexplorer
                     testCell2.VerticalAlignment = 1;
                     testTable2.AddCell(testCell2);
 
-                    testCell2 = new PdfPCell(new Phrase(Properties.Resources.strPDLevel_pCl, baseBold)); testCell2.BackgroundColor = BaseColor.YELLOW;
+                    testCell2 = new PdfPCell(new Phrase(Properties.Resources.strPDLevel_pCl, baseBold)); testCell2.BackgroundColor = BaseColor.Yellow;
                     testCell2.VerticalAlignment = 1;
                     testTable2.AddCell(testCell2);
 
@@ -755,7 +755,7 @@ namespace CPDAexplorer
                     testCell2.VerticalAlignment = 1;
                     testTable2.AddCell(testCell2);
 
-                    testCell2 = new PdfPCell(new Phrase(this.Data.PDlevelA.ToString("0"), baseReg)); testCell2.BackgroundColor = BaseColor.YELLOW;
+                    testCell2 = new PdfPCell(new Phrase(this.Data.PDlevelA.ToString("0"), baseReg)); testCell2.BackgroundColor = BaseColor.Yellow;
                     testCell2.VerticalAlignment = 1;
                     testTable2.AddCell(testCell2);
 
@@ -779,7 +779,7 @@ namespace CPDAexplorer
                     testCell2.VerticalAlignment = 1;
                     testTable2.AddCell(testCell2);
 
-                    testCell2 = new PdfPCell(new Phrase(this.Data.PDlevelB.ToString("0"), baseReg)); testCell2.BackgroundColor = BaseColor.YELLOW;
+                    testCell2 = new PdfPCell(new Phrase(this.Data.PDlevelB.ToString("0"), baseReg)); testCell2.BackgroundColor = BaseColor.Yellow;
                     testCell2.VerticalAlignment = 1;
                     testTable2.AddCell(testCell2);
 
@@ -803,7 +803,7 @@ namespace CPDAexplorer
                     testCell2.VerticalAlignment = 1;
                     testTable2.AddCell(testCell2);
 
-                    testCell2 = new PdfPCell(new Phrase(this.Data.PDlevelC.ToString("0"), baseReg)); testCell2.BackgroundColor = BaseColor.YELLOW;
+                    testCell2 = new PdfPCell(new Phrase(this.Data.PDlevelC.ToString("0"), baseReg)); testCell2.BackgroundColor = BaseColor.Yellow;
                     testCell2.VerticalAlignment = 1;
                     testTable2.AddCell(testCell2);
 
@@ -924,7 +924,7 @@ namespace CPDAexplorer
                     vlyCell2.VerticalAlignment = 1;
                     vlyTable2.AddCell(vlyCell2);
 
-                    vlyCell2 = new PdfPCell(new Phrase(Properties.Resources.strVoltage_incPD, baseBold)); vlyCell2.BackgroundColor = BaseColor.YELLOW;
+                    vlyCell2 = new PdfPCell(new Phrase(Properties.Resources.strVoltage_incPD, baseBold)); vlyCell2.BackgroundColor = BaseColor.Yellow;
                     vlyCell2.VerticalAlignment = 1;
                     vlyTable2.AddCell(vlyCell2);
 
@@ -953,7 +953,7 @@ namespace CPDAexplorer
                     if (this.Data.FLevelA == 0)
                         vlyCell2 = new PdfPCell(new Phrase("---", baseReg));
                     else vlyCell2 = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelA / 1000.0, 3).ToString("0.0"), baseReg));
-                    vlyCell2.BackgroundColor = BaseColor.YELLOW; vlyCell2.VerticalAlignment = 1;
+                    vlyCell2.BackgroundColor = BaseColor.Yellow; vlyCell2.VerticalAlignment = 1;
                     vlyTable2.AddCell(vlyCell2);
 
                     vlyCell2 = new PdfPCell(new Phrase(var_norma1VLY, baseReg));
@@ -979,7 +979,7 @@ namespace CPDAexplorer
                     if (this.Data.FLevelB == 0)
                         vlyCell2 = new PdfPCell(new Phrase("---", baseReg));
                     else vlyCell2 = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelB / 1000.0, 3).ToString("0.0"), baseReg));
-                    vlyCell2.BackgroundColor = BaseColor.YELLOW; vlyCell2.VerticalAlignment = 1;
+                    vlyCell2.BackgroundColor = BaseColor.Yellow; vlyCell2.VerticalAlignment = 1;
                     vlyTable2.AddCell(vlyCell2);
 
                     vlyCell2 = new PdfPCell(new Phrase(var_norma1VLY, baseReg));
@@ -1005,7 +1005,7 @@ namespace CPDAexplorer
                     if (this.Data.FLevelC == 0)
                         vlyCell2 = new PdfPCell(new Phrase("---", baseReg));
                     else vlyCell2 = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelC / 1000.0, 3).ToString("0.0"), baseReg));
-                    vlyCell2.BackgroundColor = BaseColor.YELLOW; vlyCell2.VerticalAlignment = 1;
+                    vlyCell2.BackgroundColor = BaseColor.Yellow; vlyCell2.VerticalAlignment = 1;
                     vlyTable2.AddCell(vlyCell2);
 
                     vlyCell2 = new PdfPCell(new Phrase(var_norma1VLY, baseReg));
@@ -1057,8 +1057,7 @@ namespace CPDAexplorer
                             pdfDoc.NewPage();
                         }
                         // Each annex image is embedded as PNG, so it is re-encoded without loss.
-                        iTextSharp.text.Image image = iTextSharp.text.Image.GetInstance(AInfo.Items[i].Image, (System.Drawing.Imaging.ImageFormat.Png));
-                        image.ScaleToFitLineWhenOverflow = true;
+                        iTextSharp.text.Image image = iTextSharp.text.Image.GetInstance(ImageBytes(AInfo.Items[i].Image, System.Drawing.Imaging.ImageFormat.Png));
                         int w = (int)(pdfDoc.PageSize.Width * ScaleFactor);
                         // Keeps the aspect ratio, with integer division. For example, the default
                         // A4 width is 595 pt, so a ScaleFactor of 0.5 gives w = 297, and an
@@ -1489,6 +1488,18 @@ namespace CPDAexplorer
                     ref oo14, ref oo15, ref oo16);
                 // Shows Word with the saved document, so the user can edit it and close it.
                 word.Visible = true;
+            }
+        }
+
+        /// <summary>
+        /// The iTextSharp port takes images as encoded bytes.
+        /// </summary>
+        private static byte[] ImageBytes(System.Drawing.Image image, System.Drawing.Imaging.ImageFormat format)
+        {
+            using (MemoryStream ms = new MemoryStream())
+            {
+                image.Save(ms, format);
+                return ms.ToArray();
             }
         }
     }
