@@ -998,7 +998,7 @@ namespace CPDAInterface
 
         /// <summary>
         /// Fetches one raw reply of measurement num starting at byte Shift. Here the payload starts
-        /// at offset 14 of RBuff, and the return value is dataLen - 10, or -1 when the command
+        /// at offset 14 of RBuff, and the return value is dataLen - 4, or -1 when the command
         /// fails.
         /// </summary>
         public static int GetPartOfMeasurement(int num, uint Shift)
@@ -1021,7 +1021,7 @@ namespace CPDAInterface
                     {
                         rBuffer[ind] = ((byte[])DataProcess.RBuff)[ind + 14];
                     }
-                    return DataProcess.dataLen - 10;
+                    return DataProcess.dataLen - 4;
                 }
                 return -1;
             }
@@ -1030,11 +1030,11 @@ namespace CPDAInterface
                 if (DataProcess.SendCommand(0x7040, (ushort)num, (ushort)Shift, 2, tmp, true))
                 {
                     rBuffer = new byte[DataProcess.dataLen];
-                    for (int ind = 0; ind < DataProcess.dataLen - 8; ind++)
+                    for (int ind = 0; ind < DataProcess.dataLen - 4; ind++)
                     {
                         rBuffer[ind] = ((byte[])DataProcess.RBuff)[ind + 14];
                     }
-                    return DataProcess.dataLen - 10;
+                    return DataProcess.dataLen - 4;
                 }
                 return -1;
             }
@@ -1619,7 +1619,8 @@ namespace CPDAInterface
             switch (type)
             {
                 case 0: return "MEAS_" + FHeader.DYear.ToString("0000") + "_" + FHeader.DMonth.ToString("00") + "_" + FHeader.DDay.ToString("00") + "_" + FHeader.DHour.ToString("00") + "_" + FHeader.DMin.ToString("00") + "_" + FHeader.DSec.ToString("00") + ".pdm";
-                case 1: return "MEAS_" + FHeader.DYear.ToString("0000") + "_" + FHeader.DMonth.ToString("00") + "_" + FHeader.DDay.ToString("00") + "_" + FHeader.DHour.ToString("00") + "_" + FHeader.DMin.ToString("00") + "_" + FHeader.DSec.ToString("00") + ".ttm";
+                case 1: return "MEAS_" + FHeader.DYear.ToString("0000") + "_" + FHeader.DMonth.ToString("00") + "_" + FHeader.DDay.ToString("00") + "_" + FHeader.DHour.ToString("00") + "_" + FHeader.DMin.ToString("00") + "_" + FHeader.DSec.ToString("00") + ".stm";
+                case 3: return "MEAS_" + FHeader.DYear.ToString("0000") + "_" + FHeader.DMonth.ToString("00") + "_" + FHeader.DDay.ToString("00") + "_" + FHeader.DHour.ToString("00") + "_" + FHeader.DMin.ToString("00") + "_" + FHeader.DSec.ToString("00") + ".ttm";
                 case 2: return "MEAS_" + FHeader.DYear.ToString("0000") + "_" + FHeader.DMonth.ToString("00") + "_" + FHeader.DDay.ToString("00") + "_" + FHeader.DHour.ToString("00") + "_" + FHeader.DMin.ToString("00") + "_" + FHeader.DSec.ToString("00") + ".cdm";
                 default: return "tmpFile.unc";
             }
