@@ -695,7 +695,7 @@ namespace CPDAexplorer
             chv = 0;
             if (!StartJob(() =>
             {
-                byte c = MeasureOnce(t, true);
+                byte c = MeasureOnce(PS, t, true);
                 lock (_lock) { typeMeas = t; dimCode = c; infomeasureEnd = true; }
             }))
             {
@@ -977,7 +977,7 @@ namespace CPDAexplorer
                 return;
             }
             if (!CollectCable() || !CollectDP()) return;
-            if (!StartJob(() => { if (cpdaControls.SetSetup()) RunProgramme(); else lock (_lock) { dimCode = 2; informProgStop = true; } })) return;
+            if (!StartJob(() => { if (cpdaControls.SetSetup()) RunProgramme(PS); else lock (_lock) { dimCode = 2; informProgStop = true; } })) return;
             Elements2(false);
             foreach (ListViewItem it in listViewProg.Items) it.BackColor = listViewProg.BackColor;
             ListBoxItemsAdd(Resources.strRunProgramm + " [" + DateTime.Now.ToString() + "]");
