@@ -130,7 +130,7 @@ namespace CPDAexplorer
             double len, ku, f1, f2;
             if (!ReadNumber(textBoxLen, 1, 1000000, out len) || !ReadNumber(textBoxKu, 1, 10, out ku)) return false;
             if (!ReadNumber(textBoxF1, 0, 1e9, out f1) || !ReadNumber(textBoxF2, 0, 1e9, out f2)) return false;
-            if (cbTYPE_FILTER.SelectedIndex >= 3 && f1 >= f2)
+            if ((cbTYPE_FILTER.SelectedIndex == 1 || cbTYPE_FILTER.SelectedIndex == 2) && f1 >= f2)
             {
                 MessageBox.Show(Resources.strInvalidFilterValue, Resources.strCaptionError, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -150,10 +150,11 @@ namespace CPDAexplorer
         private bool CollectDP()
         {
             double hv, treg, pcl, fr, q, fq;
-            if (!ReadNumber(textBoxVoltage, 0, 200000, out hv) || !ReadNumber(textBoxTreg, 0, 100000, out treg)) return false;
+            if (!ReadNumber(textBoxVoltage, 0, VoltageIsKof() ? 1e9 : 200, out hv) || !ReadNumber(textBoxTreg, 0, 100000, out treg)) return false;
             if (!ReadNumber(textBoxPDlevel, 0, 1e9, out pcl) || !ReadNumber(textBoxFrequency, 0, 1000, out fr)) return false;
             if (!ReadNumber(textBoxQ, 0, 1e9, out q) || !ReadNumber(textBoxF, 0, 1e9, out fq)) return false;
-            cpdaControls.CPDAsetup.DP.HVol = (int)Math.Round(hv);
+            if (VoltageIsKof()) cpdaControls.CPDAsetup.DP.KofA = (float)hv;
+            else cpdaControls.CPDAsetup.DP.HVol = (int)Math.Round(hv * 1000);
             cpdaControls.CPDAsetup.DP.timeReg = (int)Math.Round(treg);
             cpdaControls.CPDAsetup.DP.pCl = (int)Math.Round(pcl);
             cpdaControls.CPDAsetup.DP.Frequency = (float)fr;
@@ -670,11 +671,20 @@ namespace CPDAexplorer
             cpdaControls.CPDAsetup.Inverse = (byte)comboBoxDir.SelectedIndex;
         }
 
-        // PD threshold of the result summary: 2 x the slider (20 at the default 10).
+        // Vertical scale of the charge chart: the full slider is automatic, less shows that share of the voltage.
         private void trackBar1_MouseUp(object sender, MouseEventArgs e)
         {
-            PDKofForThreshold = trackBar1.Value * 2;
-            if (PDHeader.exist != 0) showDimData();
+            if (trackBar1.Value >= trackBar1.Maximum || cpdaControls.CPDAsetup.DP.HVol <= 0)
+            {
+                tChart2.Axes.Left.Automatic = true;
+            }
+            else
+            {
+                tChart2.Axes.Left.Automatic = false;
+                tChart2.Axes.Left.Minimum = 0;
+                tChart2.Axes.Left.Maximum = cpdaControls.CPDAsetup.DP.HVol * Math.Max(1, trackBar1.Value) / (double)trackBar1.Maximum;
+            }
+            tChart2.Refresh();
         }
 
         // Start: sends the settings, runs the measurement, downloads and saves it.
@@ -746,12 +756,12 @@ namespace CPDAexplorer
             toolStripStatusLabel2.Text = Resources.strDataSaved;
         }
 
-        // Filter type: which of F1 / F2 it uses.
+        // Filter type (none, band-pass, band-stop, high-pass, low-pass): which of F1 / F2 it uses.
         private void cbTYPE_FILTER_SelectedIndexChanged(object sender, EventArgs e)
         {
             int i = cbTYPE_FILTER.SelectedIndex;
-            textBoxF1.Enabled = i == 2 || i >= 3;
-            textBoxF2.Enabled = i == 1 || i >= 3;
+            textBoxF1.Enabled = i == 1 || i == 2 || i == 3;
+            textBoxF2.Enabled = i == 1 || i == 2 || i == 4;
             if (!localChange && i >= 0) cpdaControls.CPDAcabInfo.TYPE_FILTER = (byte)i;
         }
 
