@@ -1,0 +1,225 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CPDAexplorer.Tests
+{
+    /// <summary>
+    /// The main window's jobs through its own handlers: settings at start, the tree, the
+    /// measurement views, tan delta and the tree commands. Each test lays out its own base folder
+    /// and settings file.
+    /// </summary>
+    public class ExplorerTests : IDisposable
+    {
+        private readonly string basePath;
+        private readonly string settingsFile = Application.StartupPath + "\\ProgSettings.s30";
+        private readonly byte[] savedSettings;
+        private Form1 form;
+
+        public ExplorerTests()
+        {
+            basePath = Path.Combine(Path.GetTempPath(), "cpda-explorer-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(basePath, "Base", "Line1"));
+            savedSettings = File.Exists(settingsFile) ? File.ReadAllBytes(settingsFile) : null;
+        }
+
+        public void Dispose()
+        {
+            if (form != null) form.Dispose();
+            if (savedSettings != null) File.WriteAllBytes(settingsFile, savedSettings);
+            else if (File.Exists(settingsFile)) File.Delete(settingsFile);
+            Directory.Delete(basePath, true);
+        }
+
+        /// <summary>
+        /// Writes the settings file the constructor loads: base folder here, device on 127.0.0.1.
+        /// </summary>
+        private void WriteSettings()
+        {
+            ProgrammSettings ps = new ProgrammSettings();
+            ps.SetDefaults();
+            ps.BasePath = basePath;
+            ps.CurrentSavePath = basePath;
+            ps.ReportDirPath = basePath;
+            ps.DestSocket = new System.Net.IPEndPoint(System.Net.IPAddress.Loopback, 5001);
+            Assert.True(ps.Save());
+        }
+
+        private Form1 OpenForm()
+        {
+            WriteSettings();
+            form = new Form1();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private static T Get<T>(object o, string name)
+        {
+            FieldInfo f = o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+            return (T)f.GetValue(o);
+        }
+
+        private static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        private TreeView Tree { get { return Get<TreeView>(form, "treeView1"); } }
+
+        private static TreeNode Find(TreeNodeCollection nodes, string fullPath)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                if (n.FullPath == fullPath) return n;
+                TreeNode r = Find(n.Nodes, fullPath);
+                if (r != null) return r;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Selects a node as a click does; the tree's AfterSelect loads the file.
+        /// </summary>
+        private void Select(string fullPath)
+        {
+            TreeNode n = Find(Tree.Nodes, fullPath);
+            Assert.NotNull(n);
+            Tree.SelectedNode = n;
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Runs action while a timer answers the first modal window that appears.
+        /// </summary>
+        private static void Answer(Action action, Func<Form, bool> answer)
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (f.Modal && answer(f)) { t.Stop(); return; }
+            };
+            t.Start();
+            try { action(); }
+            finally { t.Stop(); t.Dispose(); }
+        }
+
+        private static double Number(string text)
+        {
+            return double.Parse(text.Split(' ')[0], CultureInfo.CurrentCulture);
+        }
+
+        [Fact]
+        public void WithoutSettingsFileTheDefaultsAreWritten()
+        {
+            if (File.Exists(settingsFile)) File.Delete(settingsFile);
+            bool baseExisted = Directory.Exists(Application.StartupPath + "\\Base");
+            form = new Form1();
+            try
+            {
+                Assert.True(File.Exists(settingsFile));
+                Assert.Equal(Application.StartupPath, Form1.PS.BasePath);
+                Assert.Equal("ru", Form1.PS.Language);
+                Assert.Equal(ReportFormat.Pdf, Form1.PS.Format);
+            }
+            finally
+            {
+                if (!baseExisted && Directory.Exists(Application.StartupPath + "\\Base")) Directory.Delete(Application.StartupPath + "\\Base", true);
+            }
+        }
+
+        [Fact]
+        public void SettingsFileIsLoadedAndTreeShowsBase()
+        {
+            MeasurementFiles.WritePdm(Path.Combine(basePath, "Base", "Line1", "a.pdm"), 3, 100);
+            OpenForm();
+            Assert.Equal(basePath, Form1.PS.BasePath);
+            Assert.Single(Tree.Nodes);
+            TreeNode root = Tree.Nodes[0];
+            Assert.Equal("Base", root.Text);
+            TreeNode folder = Find(Tree.Nodes, "Base\\Line1");
+            Assert.Equal("folder", folder.ImageKey);
+            Assert.Equal(new[] { "a.pdm" }, folder.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+        }
+
+        [Fact]
+        public void PdmLoadsIntoTheWindow()
+        {
+            MeasurementFiles.WritePdm(Path.Combine(basePath, "Base", "Line1", "a.pdm"), 3, 100);
+            OpenForm();
+            Select("Base\\Line1\\a.pdm");
+            Assert.Equal(new[] { 1.0, 2.0, 3.0 }, Get<double[]>(form, "times").Select(x => Math.Round(x, 6)).ToArray());
+            Steema.TeeChart.TChart inOne = Get<Steema.TeeChart.TChart>(form, "tChartInOne");
+            Assert.Equal(1000, inOne.Series[0].Count);
+            Assert.Equal(3, inOne.Series[1].Count);
+            Assert.Equal("10000", Get<TextBox>(form, "textBoxHV").Text);
+            Assert.Equal("1000", Get<TextBox>(form, "textBoxALen").Text);
+            // The reflection comes 100 samples (1000 ns) after the pulse: 88.2 m at KuMain 1.7,
+            // so the pulse started 911.8 m from the far end.
+            string title = Get<Steema.TeeChart.TChart>(form, "tChartOnePD").Text;
+            double distance = Number(title.Substring(title.IndexOf("L= ") + 3));
+            Assert.InRange(distance, 905, 918);
+        }
+
+        [Fact]
+        public void TtmShowsItsTanDelta()
+        {
+            MeasurementFiles.WriteTtm(Path.Combine(basePath, "Base", "Line1", "t.ttm"), 100, 0.01, 10, 10);
+            OpenForm();
+            Select("Base\\Line1\\t.ttm");
+            Assert.InRange(Number(Get<TextBox>(form, "textBoxFreq2").Text), 99.5, 100.5);
+            // C = 1 / (L w^2) = 0.2533 uF
+            Assert.InRange(Number(Get<TextBox>(form, "textBoxС2").Text), 0.250, 0.256);
+            Assert.InRange(Number(Get<TextBox>(form, "textBoxTan2").Text), 0.95, 1.05);
+        }
+
+        [Fact]
+        public void CdmShowsTheCalibration()
+        {
+            MeasurementFiles.WriteCdm(Path.Combine(basePath, "Base", "Line1", "c.cdm"), 200);
+            OpenForm();
+            Select("Base\\Line1\\c.cdm");
+            Assert.Equal(2, Get<TabControl>(form, "tabControl1").SelectedIndex);
+            Steema.TeeChart.TChart chart = Get<Steema.TeeChart.TChart>(form, "tChart3");
+            Assert.Equal(2047, chart.Series[0].Count);
+            // The cursors land on the calibrator's pulse and on its reflection 2000 ns later.
+            Assert.InRange(Math.Abs(Get<double>(form, "cT2") - Get<double>(form, "cT1")), 1950, 2050);
+        }
+
+        [Fact]
+        public void NewFolderAbcAndDeleteChangeDiskAndTree()
+        {
+            OpenForm();
+            Select("Base\\Line1");
+            Answer(() => Call(form, "свойстваToolStripMenuItem_Click", null, EventArgs.Empty), f =>
+            {
+                if (!(f is EnterNameForm)) return false;
+                f.Controls["textBoxName"].Text = "Cable7";
+                ((Button)f.Controls["buttonOK"]).PerformClick();
+                return true;
+            });
+            Assert.True(Directory.Exists(Path.Combine(basePath, "Base", "Line1", "Cable7")));
+            Assert.Equal("Base\\Line1\\Cable7", Tree.SelectedNode.FullPath);
+
+            Call(form, "toolStripMenuItem3_Click_1", null, EventArgs.Empty);
+            foreach (string phase in new[] { "A", "B", "C" })
+            {
+                Assert.True(Directory.Exists(Path.Combine(basePath, "Base", "Line1", "Cable7", phase)));
+                Assert.NotNull(Find(Tree.Nodes, "Base\\Line1\\Cable7\\" + phase));
+            }
+
+            Answer(() => Call(form, "удалитьToolStripMenuItem_Click", null, EventArgs.Empty), f =>
+            {
+                f.DialogResult = DialogResult.Yes;
+                return true;
+            });
+            Assert.False(Directory.Exists(Path.Combine(basePath, "Base", "Line1", "Cable7")));
+            Assert.Null(Find(Tree.Nodes, "Base\\Line1\\Cable7"));
+        }
+    }
+}
