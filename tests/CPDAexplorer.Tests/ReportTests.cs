@@ -70,5 +70,16 @@ namespace CPDAexplorer.Tests
             Assert.Contains("Карта ЧР фазы А", text);
             Assert.Equal(1, images);
         }
+
+        [Fact]
+        public void PvcCablePrintsItsOwnVoltageClass()
+        {
+            Report(ReportTestData.CableType.Polyvinylchloride6kV).ExportToFile(ReportFormat.Pdf, pdf, false, 0.8f, null, new ProgrammSettings { Language = "ru" });
+            int images;
+            string text = Text(out images);
+            Assert.Contains("<720", text);
+            Assert.Contains("6кВ", text);
+            Assert.DoesNotContain("35кВ", text);
+        }
     }
 }
