@@ -191,7 +191,8 @@ namespace CPDAexplorer
             dataGridViewJoints.AllowUserToAddRows = true;
             dataGridViewJoints.AllowUserToDeleteRows = true;
             dataGridViewJoints.Columns.Add(columnJoint);
-            dataGridViewJoints.Dock = DockStyle.Fill;
+            dataGridViewJoints.Location = new Point(8, 20);
+            dataGridViewJoints.Size = new Size(252, 160);
             dataGridViewJoints.Name = "dataGridViewJoints";
             dataGridViewJoints.RowHeadersWidth = 24;
             dataGridViewJoints.TabIndex = 4;
