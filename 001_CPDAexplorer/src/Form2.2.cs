@@ -421,6 +421,8 @@ namespace CPDAexplorer
             resources.ApplyResources(tabControl3, "tabControl3");
             tabControl3.Name = "tabControl3";
             tabControl3.SelectedIndex = 0;
+            // The tab pages set an ImageKey; Mono needs an image list on the tab control for that.
+            tabControl3.ImageList = new System.Windows.Forms.ImageList(components);
             // 
             // tabPage2
             // 
