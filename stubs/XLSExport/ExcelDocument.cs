@@ -49,7 +49,8 @@ namespace XLSExport
             wb.SummaryInformation.Author = UserName;
             ISheet sheet = wb.CreateSheet("Sheet1");
             // Column width is counted in 1/256 of a character; a character of the default font is about 7 pixels.
-            foreach (KeyValuePair<int, int> w in widths) sheet.SetColumnWidth(w.Key, Math.Min(255 * 256, w.Value * 256 / 7));
+            // An .xls sheet holds 256 columns and 65536 rows; cells and widths past them are left out.
+            foreach (KeyValuePair<int, int> w in widths) if (w.Key <= 255) sheet.SetColumnWidth(w.Key, Math.Min(255 * 256, w.Value * 256 / 7));
 
             ICellStyle center = wb.CreateCellStyle();
             center.Alignment = HorizontalAlignment.Center;
@@ -60,6 +61,7 @@ namespace XLSExport
             foreach (KeyValuePair<long, XlsCell> kv in cells)
             {
                 int r = (int)(kv.Key >> 32), c = (int)(uint)kv.Key;
+                if (c > 255 || r > 65535) continue;
                 IRow row = sheet.GetRow(r) ?? sheet.CreateRow(r);
                 ICell cell = row.CreateCell(c);
                 object v = kv.Value.Value;
