@@ -57,6 +57,7 @@ namespace CPDAexplorer
     private ToolTip toolTip2;
     private PrintDialog printDialog1;
     private ToolStripMenuItem настройкиПечатиToolStripMenuItem;
+    private ToolStripMenuItem отправитьНаПечатьToolStripMenuItem;
     private System.Drawing.Printing.PrintDocument printDocument1;
     private PrintPreviewDialog printPreviewDialog1;
     private OpenFileDialog openFileDialog1;
@@ -441,6 +442,7 @@ namespace CPDAexplorer
             сохранитьКакToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             информацияДляОтчётаToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             настройкиПечатиToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            отправитьНаПечатьToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             настройкиToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             свойстваВыборкиToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             анализДанныхToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -816,7 +818,7 @@ namespace CPDAexplorer
             // 
             // файлToolStripMenuItem
             // 
-            файлToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { сохранитьВыборкуToolStripMenuItem, сохранитьКакToolStripMenuItem, информацияДляОтчётаToolStripMenuItem, настройкиПечатиToolStripMenuItem });
+            файлToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { сохранитьВыборкуToolStripMenuItem, сохранитьКакToolStripMenuItem, информацияДляОтчётаToolStripMenuItem, настройкиПечатиToolStripMenuItem, отправитьНаПечатьToolStripMenuItem });
             файлToolStripMenuItem.Name = "файлToolStripMenuItem";
             файлToolStripMenuItem.Text = CPDAexplorer.Properties.Resources.strFile;
             // 
@@ -843,6 +845,9 @@ namespace CPDAexplorer
             настройкиПечатиToolStripMenuItem.Name = "настройкиПечатиToolStripMenuItem";
             настройкиПечатиToolStripMenuItem.Text = CPDAexplorer.Properties.Resources.strPrintSettings;
             настройкиПечатиToolStripMenuItem.Click += new System.EventHandler(настройкиПечатиToolStripMenuItem_Click);
+            отправитьНаПечатьToolStripMenuItem.Name = "отправитьНаПечатьToolStripMenuItem";
+            отправитьНаПечатьToolStripMenuItem.Text = "Отправить на печать";
+            отправитьНаПечатьToolStripMenuItem.Click += new System.EventHandler(отправитьНаПечатьToolStripMenuItem_Click);
             // 
             // настройкиToolStripMenuItem
             // 
