@@ -13,10 +13,23 @@ namespace CPDAexplorer.Tests
     public class ReportTests : IDisposable
     {
         private readonly string pdf = Path.Combine(Path.GetTempPath(), "cpda-report-" + Guid.NewGuid().ToString("N") + ".pdf");
+        // ExportToFile reads the font beside the program, here the test runner.
+        private readonly string font = Path.Combine(System.Windows.Forms.Application.StartupPath, "ARIALUNI.ttf");
+        private readonly bool fontCopied;
+
+        public ReportTests()
+        {
+            if (!File.Exists(font))
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ARIALUNI.ttf"), font);
+                fontCopied = true;
+            }
+        }
 
         public void Dispose()
         {
             if (File.Exists(pdf)) File.Delete(pdf);
+            if (fontCopied) File.Delete(font);
         }
 
         private static ReportCPDA Report(ReportTestData.CableType type)
