@@ -45,7 +45,7 @@ namespace CPDAexplorer.Tests
             ps.BasePath = basePath;
             ps.CurrentSavePath = basePath;
             ps.ReportDirPath = basePath;
-            ps.DestSocket = new System.Net.IPEndPoint(System.Net.IPAddress.Loopback, 5001);
+            ps.DestSocket = new System.Net.IPEndPoint(new System.Net.IPAddress(new byte[] { 127, 0, 0, 1 }), 5001);
             Assert.True(ps.Save());
         }
 

@@ -69,10 +69,15 @@ namespace CPDAexplorer.Tests
             return h;
         }
 
+        /// <summary>
+        /// A bipolar pulse: a half sine of the given height over 12 samples, then an undershoot of
+        /// half the height, as a PD pulse comes through the sensor.
+        /// </summary>
         private static int Pulse(int i, int height)
         {
-            if (i < 0 || i > 12) return 0;
-            return (int)(height * Math.Sin(Math.PI * i / 12.0));
+            if (i < 0 || i > 24) return 0;
+            if (i <= 12) return (int)(height * Math.Sin(Math.PI * i / 12.0));
+            return (int)(-height / 2 * Math.Sin(Math.PI * (i - 12) / 12.0));
         }
 
         /// <summary>
