@@ -184,7 +184,7 @@ namespace CPDAexplorer {
 					// The folder is deleted recursively with all its contents. The node is removed
 					// only after the deletion succeeds.
 					di.Delete(true);
-					treeView1.Nodes.Remove(treeView1.SelectedNode);
+					treeView1.SelectedNode.Remove();
 				}
 			}
 			else {
@@ -193,7 +193,7 @@ namespace CPDAexplorer {
 					path = PS.BasePath + "\\" + treeView1.SelectedNode.FullPath;
 					System.IO.FileInfo fi = new System.IO.FileInfo(path);
 					fi.Delete();
-					treeView1.Nodes.Remove(treeView1.SelectedNode);
+					treeView1.SelectedNode.Remove();
 				}
 			}
 		}
