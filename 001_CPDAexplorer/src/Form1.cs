@@ -547,6 +547,13 @@ namespace CPDAexplorer
                 points[i] = (i*1e9 / TreeHeader.RegPDFreq);
                 ph1[i] = cpdaControls.tv(cpdaControls.DataCalib[i], "FAST_ADC", TreeHeader);
             }
+            // The filter box band-passes the trace between the two frequencies in kHz; its
+            // spectrogram goes to the image tab.
+            double low, high;
+            if (checkBoxFilterC.Checked && double.TryParse(textBoxLowC.Text, out low) && double.TryParse(textBoxHightC.Text, out high) && low > 0 && low <= high)
+                ph1 = Filter.WaveFilter(ph1, low, high, TreeHeader.RegPDFreq, pictureBox1);
+            else if (checkBoxFilterC.Checked)
+                MessageBox.Show(Properties.Resources.strInvalidFilterValue, Properties.Resources.strCaptionError, MessageBoxButtons.OK, MessageBoxIcon.Error);
             tChart3.Series.Clear();
             Steema.TeeChart.Styles.Line lin = new Steema.TeeChart.Styles.Line { Color = System.Drawing.Color.Blue };
             lin.LinePen.Width = 1;
