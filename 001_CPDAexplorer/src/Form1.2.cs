@@ -10,6 +10,10 @@ namespace CPDAexplorer {
 			if(PDP == null) {
 				// Выборка не существует, создаем
 				PDP = new PDprogramm(PS);
+				// The new sample's firm, department, cable and comment come from createPDPform.
+				createPDPform cf = new createPDPform(PS);
+				cf.ShowDialog();
+				if(cf.dataOK) { PDP.Firm = cf.tFirm; PDP.Departament = cf.tDepartament; PDP.Cable = cf.tCable; PDP.Comment = cf.tComment; }
 				toolStripStatusLabel2.ForeColor = System.Drawing.Color.Green;
 				Sample = new SampleForm(PDP, "", false, PS);
 				Sample.FormClosed += new System.Windows.Forms.FormClosedEventHandler(Sample_FormClosed);
@@ -151,8 +155,10 @@ namespace CPDAexplorer {
 				if(PS.Save()) {
 					translate();
 				}
-				// Changing the destination drops the current link.
-				if(oldSocket != PS.DestSocket) {
+				// Changing the destination or the link type drops the current link.
+				if(!oldSocket.Equals(PS.DestSocket) || CPDAInterface.DataProcess.UseUSB != (PS.Dinterface == DataInterface.USB)) {
+					CPDAInterface.DataProcess.UseUSB = PS.Dinterface == DataInterface.USB;
+					CPDAInterface.DataProcess.EndPoint = PS.DestSocket;
 					CPDAInterface.DataProcess.LinkConnect = false;
 				}
 				if(oldLang != PS.Language) {
@@ -319,7 +325,7 @@ namespace CPDAexplorer {
 
 		private void button3_Click_1(object sender, System.EventArgs e) {
 			double Freq = 0.0, C = 0.0, tg = 0.0;
-			WaitForm wf = new WaitForm(PS);
+			WaitingForm wf = new WaitingForm(CPDAexplorer.Properties.Resources.strWait, 0);
 			wf.Show();
 			wf.Refresh();
 			CPDAInterface.cpdaControls.CalculateTg(ref Freq, ref C, ref tg, ref tChart4,TreeHeader);

@@ -351,7 +351,7 @@ namespace CPDAexplorer
                         var_norma1 = "720-5000";
                         var_norma2 = "5000-8400";
                         var_norma3 = ">8400";
-                        var_Itype = Properties.Resources.strXPLE35kV;
+                        var_Itype = Properties.Resources.strXPLE6kV;
                         var_norma1VLY = ">3.3";
                         var_norma2VLY = "2.6-3.3";
                         var_norma3VLY = "1.4-2.6";
@@ -389,7 +389,7 @@ namespace CPDAexplorer
                 if (logoLoad && reportLogo)
                 {
                     // The logo is re-encoded as JPEG before it is embedded.
-                    iTextSharp.text.Image imageheader = iTextSharp.text.Image.GetInstance(img, (System.Drawing.Imaging.ImageFormat.Jpeg));
+                    iTextSharp.text.Image imageheader = iTextSharp.text.Image.GetInstance(ImageBytes(img, System.Drawing.Imaging.ImageFormat.Jpeg));
                     imageheader.Alignment = iTextSharp.text.Image.ALIGN_CENTER;
                     pdfDoc.Add(imageheader);
                 }
@@ -400,10 +400,10 @@ namespace CPDAexplorer
                 // IDENTITY_H allows Cyrillic, Spanish and Chinese text. NOT_EMBEDDED means the
                 // reader has to have the font available.
                 BaseFont baseFont = BaseFont.CreateFont(Application.StartupPath + "\\ARIALUNI.ttf", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
-                iTextSharp.text.Font baseReg = new iTextSharp.text.Font(baseFont, 11, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK);
+                iTextSharp.text.Font baseReg = new iTextSharp.text.Font(baseFont, 11, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
                 iTextSharp.text.Font baseBold = new iTextSharp.text.Font(baseFont, 12, iTextSharp.text.Font.BOLD);
-                iTextSharp.text.Font baseI = new iTextSharp.text.Font(baseFont, 7, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLUE);
-                iTextSharp.text.Font baseIR = new iTextSharp.text.Font(baseFont, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK);
+                iTextSharp.text.Font baseI = new iTextSharp.text.Font(baseFont, 7, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Blue);
+                iTextSharp.text.Font baseIR = new iTextSharp.text.Font(baseFont, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
 
                 iTextSharp.text.Chapter cap = new iTextSharp.text.Chapter(0);
 
@@ -595,7 +595,7 @@ namespace CPDAexplorer
                 if (this.Data.PDlevelA == 0)
                     testCell = new PdfPCell(new Phrase("---", baseReg));
                 else
-                    testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLowLevelA / 1000, 1).ToString("0.0"), baseReg));
+                    testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLowLevelA / 1000.0, 1).ToString("0.0"), baseReg));
                 testCell.VerticalAlignment = 1;
                 testTable.AddCell(testCell);
 
@@ -610,7 +610,7 @@ namespace CPDAexplorer
                     if (this.Data.PDlevelA == 0)
                         testCell = new PdfPCell(new Phrase("---", baseReg));
                     else
-                        testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelA / 1000, 1).ToString("0.0"), baseReg));
+                        testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelA / 1000.0, 1).ToString("0.0"), baseReg));
                     testCell.VerticalAlignment = 1;
                     testTable.AddCell(testCell);
                 }
@@ -643,7 +643,7 @@ namespace CPDAexplorer
                 if (this.Data.PDlevelB == 0)
                     testCell = new PdfPCell(new Phrase("---", baseReg));
                 else
-                    testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLowLevelB / 1000, 1).ToString("0.0"), baseReg));
+                    testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLowLevelB / 1000.0, 1).ToString("0.0"), baseReg));
                 testCell.VerticalAlignment = 1;
                 testTable.AddCell(testCell);
 
@@ -656,7 +656,7 @@ namespace CPDAexplorer
                     if (this.Data.PDlevelB == 0)
                         testCell = new PdfPCell(new Phrase("---", baseReg));
                     else
-                        testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelB / 1000, 1).ToString("0.0"), baseReg));
+                        testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelB / 1000.0, 1).ToString("0.0"), baseReg));
                     testCell.VerticalAlignment = 1;
                     testTable.AddCell(testCell);
                 }
@@ -689,7 +689,7 @@ namespace CPDAexplorer
                 if (this.Data.PDlevelC == 0)
                     testCell = new PdfPCell(new Phrase("---", baseReg));
                 else
-                    testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLowLevelC / 1000, 1).ToString("0.0"), baseReg));
+                    testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLowLevelC / 1000.0, 1).ToString("0.0"), baseReg));
                 testCell.VerticalAlignment = 1;
                 testTable.AddCell(testCell);
 
@@ -702,7 +702,7 @@ namespace CPDAexplorer
                     if (this.Data.PDlevelC == 0)
                         testCell = new PdfPCell(new Phrase("---", baseReg));
                     else
-                        testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelC / 1000, 1).ToString("0.0"), baseReg));
+                        testCell = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelC / 1000.0, 1).ToString("0.0"), baseReg));
                     testCell.VerticalAlignment = 1;
                     testTable.AddCell(testCell);
                 }
@@ -731,7 +731,7 @@ namespace CPDAexplorer
                     testCell2.VerticalAlignment = 1;
                     testTable2.AddCell(testCell2);
 
-                    testCell2 = new PdfPCell(new Phrase(Properties.Resources.strPDLevel_pCl, baseBold)); testCell2.BackgroundColor = BaseColor.YELLOW;
+                    testCell2 = new PdfPCell(new Phrase(Properties.Resources.strPDLevel_pCl, baseBold)); testCell2.BackgroundColor = BaseColor.Yellow;
                     testCell2.VerticalAlignment = 1;
                     testTable2.AddCell(testCell2);
 
@@ -755,7 +755,7 @@ namespace CPDAexplorer
                     testCell2.VerticalAlignment = 1;
                     testTable2.AddCell(testCell2);
 
-                    testCell2 = new PdfPCell(new Phrase(this.Data.PDlevelA.ToString("0"), baseReg)); testCell2.BackgroundColor = BaseColor.YELLOW;
+                    testCell2 = new PdfPCell(new Phrase(this.Data.PDlevelA.ToString("0"), baseReg)); testCell2.BackgroundColor = BaseColor.Yellow;
                     testCell2.VerticalAlignment = 1;
                     testTable2.AddCell(testCell2);
 
@@ -779,7 +779,7 @@ namespace CPDAexplorer
                     testCell2.VerticalAlignment = 1;
                     testTable2.AddCell(testCell2);
 
-                    testCell2 = new PdfPCell(new Phrase(this.Data.PDlevelB.ToString("0"), baseReg)); testCell2.BackgroundColor = BaseColor.YELLOW;
+                    testCell2 = new PdfPCell(new Phrase(this.Data.PDlevelB.ToString("0"), baseReg)); testCell2.BackgroundColor = BaseColor.Yellow;
                     testCell2.VerticalAlignment = 1;
                     testTable2.AddCell(testCell2);
 
@@ -803,7 +803,7 @@ namespace CPDAexplorer
                     testCell2.VerticalAlignment = 1;
                     testTable2.AddCell(testCell2);
 
-                    testCell2 = new PdfPCell(new Phrase(this.Data.PDlevelC.ToString("0"), baseReg)); testCell2.BackgroundColor = BaseColor.YELLOW;
+                    testCell2 = new PdfPCell(new Phrase(this.Data.PDlevelC.ToString("0"), baseReg)); testCell2.BackgroundColor = BaseColor.Yellow;
                     testCell2.VerticalAlignment = 1;
                     testTable2.AddCell(testCell2);
 
@@ -924,7 +924,7 @@ namespace CPDAexplorer
                     vlyCell2.VerticalAlignment = 1;
                     vlyTable2.AddCell(vlyCell2);
 
-                    vlyCell2 = new PdfPCell(new Phrase(Properties.Resources.strVoltage_incPD, baseBold)); vlyCell2.BackgroundColor = BaseColor.YELLOW;
+                    vlyCell2 = new PdfPCell(new Phrase(Properties.Resources.strVoltage_incPD, baseBold)); vlyCell2.BackgroundColor = BaseColor.Yellow;
                     vlyCell2.VerticalAlignment = 1;
                     vlyTable2.AddCell(vlyCell2);
 
@@ -952,8 +952,8 @@ namespace CPDAexplorer
                     // decimal. For example, 12345 becomes 12.345 and is printed as "12.3".
                     if (this.Data.FLevelA == 0)
                         vlyCell2 = new PdfPCell(new Phrase("---", baseReg));
-                    else vlyCell2 = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelA / 1000, 3).ToString("0.0"), baseReg));
-                    vlyCell2.BackgroundColor = BaseColor.YELLOW; vlyCell2.VerticalAlignment = 1;
+                    else vlyCell2 = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelA / 1000.0, 3).ToString("0.0"), baseReg));
+                    vlyCell2.BackgroundColor = BaseColor.Yellow; vlyCell2.VerticalAlignment = 1;
                     vlyTable2.AddCell(vlyCell2);
 
                     vlyCell2 = new PdfPCell(new Phrase(var_norma1VLY, baseReg));
@@ -978,8 +978,8 @@ namespace CPDAexplorer
 
                     if (this.Data.FLevelB == 0)
                         vlyCell2 = new PdfPCell(new Phrase("---", baseReg));
-                    else vlyCell2 = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelB / 1000, 3).ToString("0.0"), baseReg));
-                    vlyCell2.BackgroundColor = BaseColor.YELLOW; vlyCell2.VerticalAlignment = 1;
+                    else vlyCell2 = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelB / 1000.0, 3).ToString("0.0"), baseReg));
+                    vlyCell2.BackgroundColor = BaseColor.Yellow; vlyCell2.VerticalAlignment = 1;
                     vlyTable2.AddCell(vlyCell2);
 
                     vlyCell2 = new PdfPCell(new Phrase(var_norma1VLY, baseReg));
@@ -1004,8 +1004,8 @@ namespace CPDAexplorer
 
                     if (this.Data.FLevelC == 0)
                         vlyCell2 = new PdfPCell(new Phrase("---", baseReg));
-                    else vlyCell2 = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelC / 1000, 3).ToString("0.0"), baseReg));
-                    vlyCell2.BackgroundColor = BaseColor.YELLOW; vlyCell2.VerticalAlignment = 1;
+                    else vlyCell2 = new PdfPCell(new Phrase(Math.Round(this.Data.FLevelC / 1000.0, 3).ToString("0.0"), baseReg));
+                    vlyCell2.BackgroundColor = BaseColor.Yellow; vlyCell2.VerticalAlignment = 1;
                     vlyTable2.AddCell(vlyCell2);
 
                     vlyCell2 = new PdfPCell(new Phrase(var_norma1VLY, baseReg));
@@ -1057,8 +1057,7 @@ namespace CPDAexplorer
                             pdfDoc.NewPage();
                         }
                         // Each annex image is embedded as PNG, so it is re-encoded without loss.
-                        iTextSharp.text.Image image = iTextSharp.text.Image.GetInstance(AInfo.Items[i].Image, (System.Drawing.Imaging.ImageFormat.Png));
-                        image.ScaleToFitLineWhenOverflow = true;
+                        iTextSharp.text.Image image = iTextSharp.text.Image.GetInstance(ImageBytes(AInfo.Items[i].Image, System.Drawing.Imaging.ImageFormat.Png));
                         int w = (int)(pdfDoc.PageSize.Width * ScaleFactor);
                         // Keeps the aspect ratio, with integer division. For example, the default
                         // A4 width is 595 pt, so a ScaleFactor of 0.5 gives w = 297, and an
@@ -1489,6 +1488,18 @@ namespace CPDAexplorer
                     ref oo14, ref oo15, ref oo16);
                 // Shows Word with the saved document, so the user can edit it and close it.
                 word.Visible = true;
+            }
+        }
+
+        /// <summary>
+        /// The iTextSharp port takes images as encoded bytes.
+        /// </summary>
+        private static byte[] ImageBytes(System.Drawing.Image image, System.Drawing.Imaging.ImageFormat format)
+        {
+            using (MemoryStream ms = new MemoryStream())
+            {
+                image.Save(ms, format);
+                return ms.ToArray();
             }
         }
     }

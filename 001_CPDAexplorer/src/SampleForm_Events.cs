@@ -2,14 +2,12 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using A.Tools;
 using Microsoft.Office.Interop.Word;
 using Word = Microsoft.Office.Interop.Word;
 using CPDAInterface;
-using CPDAInterface.cpdaControls;
+using static CPDAInterface.cpdaControls;
 using CPDAexplorer.Properties;
 using Point = System.Drawing.Point;
-using SortItem = A.Tools.SortItem;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 
@@ -124,6 +122,7 @@ namespace CPDAexplorer
                 case 68: перейтиНаСледующийToolStripMenuItem_Click(sender, e); break;
                 case 87: принятьToolStripMenuItem_Click(sender, e); break;
                 case 83: очиститьToolStripMenuItem_Click(sender, e); break;
+                case 32: SpaceDown = true; break;
             }
         }
 
