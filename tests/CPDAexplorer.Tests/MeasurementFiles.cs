@@ -26,7 +26,7 @@ namespace CPDAexplorer.Tests
             h.Dparams.nReg = 1;
             h.Dparams.kofPD = 1;
             h.Dparams.kofPDtoV = 0.001f;
-            h.Dparams.kofU = 1;
+            h.Dparams.kofU = 10000;
             h.Dparams.kofUItoV = 0.0001f;
             h.Dparams.kofI = 1;
             h.Dparams.sensitivity = 1;
