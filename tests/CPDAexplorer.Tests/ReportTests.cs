@@ -95,4 +95,59 @@ namespace CPDAexplorer.Tests
             Assert.DoesNotContain("35кВ", text);
         }
     }
+
+    /// <summary>
+    /// The sample's settings dialog: a new cable length moves the pulse distances the sample
+    /// window shows.
+    /// </summary>
+    public class SampleSettingsTests : IDisposable
+    {
+        private readonly string basePath = Path.Combine(Path.GetTempPath(), "cpda-ssf-" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            Directory.Delete(basePath, true);
+        }
+
+        [Fact]
+        public void CableLengthChangeMovesTheDistances()
+        {
+            Directory.CreateDirectory(Path.Combine(basePath, "Base", "cable"));
+            MeasurementFiles.WritePdm(Path.Combine(basePath, "Base", "cable", "MEAS_A.pdm"), 3, 100);
+            ProgrammSettings ps = new ProgrammSettings();
+            ps.SetDefaults();
+            ps.BasePath = basePath;
+            ps.Language = "ru";
+            Form1.PS = ps;
+            PDprogramm sample = new PDprogramm(ps);
+            sample.ItemAdd(new AnalyseItem("Base\\cable\\MEAS_A.pdm", 0));
+            using (SampleForm f = new SampleForm(sample, "", false, ps))
+            {
+                f.Show();
+                System.Windows.Forms.Application.DoEvents();
+                System.Windows.Forms.TextBox distance = (System.Windows.Forms.TextBox)typeof(SampleForm).GetField("textBoxDistance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                // The reflection 1000 ns after the pulse: 88.2 m before the far end of 1000 m.
+                Assert.StartsWith("911,8", distance.Text);
+
+                System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    foreach (System.Windows.Forms.Form d in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
+                        if (d is SampleSettingsForm)
+                        {
+                            t.Stop();
+                            d.Controls["textBoxCableLen"].Text = "1200";
+                            ((System.Windows.Forms.Button)d.Controls["buttonOK"]).PerformClick();
+                        }
+                };
+                t.Start();
+                typeof(SampleForm).GetMethod("свойстваВыборкиToolStripMenuItem_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                t.Dispose();
+
+                Assert.Equal(1200, sample.CableLen);
+                Assert.InRange(sample.AnalyseArray[0].Info[0].Distance, 1111.7, 1111.9);
+                Assert.StartsWith("1111,8", distance.Text);
+            }
+        }
+    }
 }
