@@ -86,7 +86,7 @@ namespace CPDAexplorer {
 			System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(PS.BasePath + "\\" + treeView1.SelectedNode.FullPath);
 			string BasePath = di.FullName;
 			// The parent directory of the selection becomes the current save path.
-			BasePath = BasePath.Substring(0, BasePath.LastIndexOf('\\'));
+			BasePath = BasePath.Substring(0, BasePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 			if(System.IO.Directory.Exists(BasePath)) {
 				PS.CurrentSavePath = BasePath;
 				PS.Save();
