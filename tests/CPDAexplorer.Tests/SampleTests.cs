@@ -204,5 +204,28 @@ namespace CPDAexplorer.Tests
                 Assert.Equal("14000", Field<TextBox>(f, "textBox2").Text);
             }
         }
+
+        [Fact]
+        public void RightClickOnPulse_MovesCursor2_AndDistance()
+        {
+            PDprogramm p = BuildSample();
+            using (SampleForm f = new SampleForm(p, "", false, PS))
+            {
+                Assert.InRange(p.AnalyseArray[0].Info[0].Distance, 860, 875);
+                f.Show();
+                Field<TabControl>(f, "tabControl1").SelectedIndex = 2;
+                Application.DoEvents();
+                Steema.TeeChart.TChart chart = Field<Steema.TeeChart.TChart>(f, "tChart2");
+                int x = chart.Series[0].CalcXPosValue(1000.0);
+                MouseEventArgs right = new MouseEventArgs(MouseButtons.Right, 1, x, 50, 0);
+                // A plain right click (no Space held; user32 is not there under Mono) sets cursor 2.
+                typeof(SampleForm).GetMethod("tChart2_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { chart, right });
+                typeof(SampleForm).GetMethod("tChart2_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { chart, right });
+                // 600 ns between the cursors: 1000 m - 600 ns * 0.2998 m/ns / (2 * 1.7) = 947 m.
+                Assert.InRange(p.AnalyseArray[0].Info[0].CusorTime[1], 985, 1015);
+                Assert.InRange(p.AnalyseArray[0].Info[0].Distance, 940, 955);
+                Assert.StartsWith("94", Field<TextBox>(f, "textBoxDistance").Text);
+            }
+        }
     }
 }
