@@ -421,6 +421,7 @@ namespace CPDAexplorer
                 // 30.0.
                 ph = Sample.AnalyseArray[Sample.cFile].Info[Sample.cPD].PhaseZone * 7.5;
                 this.textBoxPhaseWindow.Text = ph.ToString("0.0") + ' ' + Properties.Resources.Ed_izm_Grad;
+                this.comboBox2.Enabled = true;
                 this.comboBox2.SelectedIndex = pol;
                 this.textBoxDistance.Text = Sample.AnalyseArray[Sample.cFile].Info[Sample.cPD].Distance.ToString("0.0") + Properties.Resources.Ed_izm_m;
                 string fz = "";

@@ -60,7 +60,8 @@ namespace CPDAexplorer
                             saveFileDialog1.FileName = Properties.Resources.strCPDASample;
                             saveFileDialog1.Title = Properties.Resources.strSavingSample;
                             saveFileDialog1.Filter = Properties.Resources.strCPDASample + "  (*.pdp)|*.pdp";
-                            saveFileDialog1.ShowDialog();
+                            // A cancelled save dialog keeps the unsaved sample open.
+                            if (saveFileDialog1.ShowDialog() != DialogResult.OK) e.Cancel = true;
                         }
                     }
                 }

@@ -98,7 +98,7 @@ namespace CPDAexplorer
 				this.ChartToClipBoard(this.tChart4);
 				break;
 			case 1:
-				this.ChartToClipBoard(this.tChart3);
+				this.ChartToClipBoard(this.tChart1);
 				break;
 			case 2:
 				this.ChartToClipBoard(this.tChart3);
