@@ -227,5 +227,21 @@ namespace CPDAexplorer.Tests
                 Assert.StartsWith("94", Field<TextBox>(f, "textBoxDistance").Text);
             }
         }
+
+        [Fact]
+        public void TanDeltaFile_GivesTheSamplesFrequencyCapacitanceAndTan()
+        {
+            MeasurementFiles.WriteTtm(Path.Combine(basePath, "Base", "cable", "t.ttm"), 100, 0.01, 10, 10);
+            PDprogramm p = BuildSample();
+            AnalyseItem t = new AnalyseItem("Base\\cable\\t.ttm", 0);
+            Assert.True(t.Ready);
+            Assert.Equal((int)AnalyseItem.TMType.TG, t.Type);
+            p.ItemAdd(t);
+            // The report shows microfarads and percent: C = 1 / (L w^2) = 0.2533 uF, tan 1 %.
+            Assert.InRange(p.GetFreq(0), 99.5, 100.5);
+            Assert.InRange(p.GetCapacitance(0), 0.250, 0.256);
+            Assert.InRange(p.GetTan(0), 0.95, 1.05);
+            Assert.Equal(0.0, p.GetCapacitance(1));
+        }
     }
 }
