@@ -243,5 +243,34 @@ namespace CPDAexplorer.Tests
             Assert.InRange(p.GetTan(0), 0.95, 1.05);
             Assert.Equal(0.0, p.GetCapacitance(1));
         }
+
+        [Fact]
+        public void Grouping_AveragesEachPhasesPulses_AndGroupsOfARemovedFileEmpty()
+        {
+            PDprogramm p = BuildSample();
+            using (SampleForm f = new SampleForm(p, "", false, PS))
+            {
+                typeof(SampleForm).GetMethod("Calculate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { 80.0 });
+                // The pulses of one file differ only in height, so each phase makes one group of all
+                // of them; pass 2 compares them with the group's average.
+                Assert.Equal(2, p.AControl.Count);
+                Assert.Equal(Pulses, p.AControl[0].Items.Count);
+                Assert.Equal(Pulses, p.AControl[1].Items.Count);
+                Assert.Equal(1, p.AControl[1].phase);
+                AverageControlNew b = p.AControl[1];
+                Assert.Equal(p.RefLen - 1, b.data.Length);
+                // The average is scaled to a peak of 1 like the compared pulses; Max holds the
+                // peaks of the 50-sample blocks: the pulse in block 0, its reflection in block 2.
+                Assert.Equal(1.0, b.Max[0], 6);
+                Assert.InRange(b.Max[2], 0.4, 0.6);
+                Assert.True(b.Max[4] < 0.05);
+
+                p.ItemRemove(1);
+                b.recalcData(p, PS);
+                Assert.Empty(b.Items);
+                p.AControl[0].recalcData(p, PS);
+                Assert.Equal(Pulses, p.AControl[0].Items.Count);
+            }
+        }
     }
 }
