@@ -1067,6 +1067,7 @@ namespace CPDAexplorer
                 resources.GetString("comboBoxFormat.Items"),
                 resources.GetString("comboBoxFormat.Items1")});
             comboBoxFormat.Name = "comboBoxFormat";
+            comboBoxFormat.SelectedIndexChanged += new EventHandler(comboBoxFormat_SelectedIndexChanged);
             toolTip1.SetToolTip(comboBoxFormat, resources.GetString("comboBoxFormat.ToolTip"));
             // label1
             resources.ApplyResources(label1, "label1");

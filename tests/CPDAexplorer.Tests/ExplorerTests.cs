@@ -192,6 +192,33 @@ namespace CPDAexplorer.Tests
         }
 
         [Fact]
+        public void SettingsDialogRefusesWordStoresLinkTypeAndChecksThePort()
+        {
+            ProgrammSettings ps = new ProgrammSettings();
+            ps.SetDefaults();
+            ps.DestSocket = new System.Net.IPEndPoint(new System.Net.IPAddress(new byte[] { 127, 0, 0, 1 }), 5001);
+            using (ProgramSettingsForm f = new ProgramSettingsForm(ps))
+            {
+                f.Show();
+                Application.DoEvents();
+                ComboBox format = Get<ComboBox>(f, "comboBoxFormat");
+                bool refused = false;
+                Answer(() => format.SelectedIndex = 0, d => { refused = true; d.DialogResult = DialogResult.OK; return true; });
+                Assert.True(refused);
+                Assert.Equal(1, format.SelectedIndex);
+                Assert.Equal(ReportFormat.Pdf, ps.Format);
+
+                Get<RadioButton>(f, "radioButtonWLAN").Checked = true;
+                Assert.Equal(DataInterface.WLAN, ps.Dinterface);
+
+                Get<TextBox>(f, "textBoxPort").Text = "70000";
+                Answer(() => Call(f, "button1_Click", null, EventArgs.Empty), d => { d.DialogResult = DialogResult.OK; return true; });
+                Assert.False(f.dataOK);
+                Assert.Equal(5001, ps.DestSocket.Port);
+            }
+        }
+
+        [Fact]
         public void NewFolderAbcAndDeleteChangeDiskAndTree()
         {
             OpenForm();
