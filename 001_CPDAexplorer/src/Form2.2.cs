@@ -421,6 +421,7 @@ namespace CPDAexplorer
             resources.ApplyResources(tabControl3, "tabControl3");
             tabControl3.Name = "tabControl3";
             tabControl3.SelectedIndex = 0;
+            tabControl3.ImageList = new System.Windows.Forms.ImageList(components); // under Mono a TabPage.ImageKey needs its TabControl's ImageList
             // 
             // tabPage2
             // 

@@ -20,6 +20,10 @@ namespace CPDAexplorer
         {
             firstconnection = true;
             CheckRemoveCalibrator = false;
+            if (!radioButton3.Checked && !radioButton4.Checked) radioButton5.Checked = true;
+            SelectIndex(comboBoxPoverka, 0);
+            tChart2.Text = Resources.strCharge;
+            tChart4.Text = Resources.strRefPDChannel;
             cyclework = false;
             ShowInfo();
             showDParams();
@@ -27,6 +31,8 @@ namespace CPDAexplorer
             lSourceOff();
             rbPD_Click(rbPD.Checked ? rbPD : rbTg.Checked ? rbTg : rBVLF.Checked ? rBVLF : rbTest, null);
             trackBar2.Value = regLevel;
+            textBox20.Text = F(cpdaControls.AD.DACvoltage);
+            textBox21.Text = "0.1";
             workerStop = false;
             worker = new Thread(WorkerLoop);
             worker.IsBackground = true;
@@ -441,7 +447,7 @@ namespace CPDAexplorer
             if (localChange) return;
             int i = ((ComboBox)sender).SelectedIndex;
             if (i < 0) return;
-            cpdaControls.CPDAsetup.DP.gain = (byte)i;
+            cpdaControls.CPDAsetup.DP.gain = (byte)(1 << i);
             showDParams();
         }
 
@@ -600,6 +606,9 @@ namespace CPDAexplorer
         /// </summary>
         private void ShowHVC()
         {
+            // Rows added here keep their ADC voltage (Tag) for the k, b fit when the device gives the same row back.
+            object[] tags = new object[listView2.Items.Count];
+            for (int i = 0; i < tags.Length; i++) tags[i] = listView2.Items[i].Tag;
             listView2.Items.Clear();
             tChart3.Series.Clear();
             tChart3.Aspect.View3D = false;
@@ -610,7 +619,8 @@ namespace CPDAexplorer
             tChart3.Series.Add(ser);
             for (int i = 0; HVC.dac != null && i < HVC.nS && i < 75; i++)
             {
-                listView2.Items.Add(new ListViewItem(new string[] { (i + 1).ToString(), HVC.dac[i].ToString("0.0000"), HVC.HVdata[i].ToString() }));
+                ListViewItem it = listView2.Items.Add(new ListViewItem(new string[] { (i + 1).ToString(), HVC.dac[i].ToString("0.0000"), HVC.HVdata[i].ToString() }));
+                if (i < tags.Length) it.Tag = tags[i];
                 ser.Add(HVC.dac[i], HVC.HVdata[i]);
             }
             tChart3.Refresh();
@@ -869,7 +879,7 @@ namespace CPDAexplorer
                 TextBox tN = new TextBox { Text = isNew ? "1" : p.n[i].ToString(), Width = 120 };
                 TextBox tP = new TextBox { Text = isNew ? cpdaControls.CPDAsetup.DP.pCl.ToString() : p.pCL[i].ToString(), Width = 120 };
                 ComboBox cT = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 120 };
-                cT.Items.AddRange(new object[] { Resources.strPD_, "tg" });
+                cT.Items.AddRange(new object[] { rbPD.Text, rbTg.Text });
                 cT.SelectedIndex = isNew ? 0 : Math.Min(1, (int)p.type[i]);
                 Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
                 Button cancel = new Button { Text = Resources.strCancel, DialogResult = DialogResult.Cancel };
