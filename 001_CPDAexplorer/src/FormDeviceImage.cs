@@ -28,15 +28,16 @@ namespace CPDAexplorer
             lang = _lang;
             Text = Resources.strCPDAImage;
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             MinimizeBox = MaximizeBox = false;
-            ClientSize = new Size(420, 150);
+            ClientSize = new Size(420, 170);
             TableLayoutPanel t = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 1, RowCount = 5, Padding = new Padding(8) };
             buttonSave = new Button { Text = Resources.strSaveImageDeviceToFile, Dock = DockStyle.Fill, Height = 28 };
             buttonLoad = new Button { Text = Resources.strLoadDataInDevice, Dock = DockStyle.Fill, Height = 28 };
             buttonClose = new Button { Text = Resources.strExit, Dock = DockStyle.Fill, Height = 28, DialogResult = DialogResult.Cancel };
             labelStatus = new Label { Dock = DockStyle.Fill, AutoSize = false, Height = 20, TextAlign = ContentAlignment.MiddleLeft };
             progress = new ProgressBar { Dock = DockStyle.Fill, Height = 14, Maximum = 100 };
+            foreach (int h in new int[] { 34, 34, 22, 24, 34 }) t.RowStyles.Add(new RowStyle(SizeType.Absolute, h));
             t.Controls.Add(buttonSave, 0, 0);
             t.Controls.Add(buttonLoad, 0, 1);
             t.Controls.Add(progress, 0, 2);
