@@ -702,17 +702,6 @@ namespace CPDAexplorer
         {
             if (!CollectCable() || !CollectDP()) { cyclework = false; return; }
             int t = MeasType();
-            tChart2.Series.Clear();
-            tChart2.Aspect.View3D = false;
-            tChart2.Legend.Visible = false;
-            tChart2.Axes.Bottom.Title.Text = Resources.Ed_izm_ms;
-            tChart2.Axes.Left.Title.Text = Resources.Ed_izm_V;
-            tChart2.Series.Add(new Steema.TeeChart.Styles.Line());
-            periodSeries = false;
-            CurChart = 0;
-            UpdateChart = false;
-            globSum = 0;
-            chv = 0;
             if (!StartJob(() =>
             {
                 byte c = MeasureOnce(PS, t, true);
