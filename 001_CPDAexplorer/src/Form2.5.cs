@@ -863,7 +863,7 @@ namespace CPDAexplorer
                 f.AutoSize = true;
                 f.AutoSizeMode = AutoSizeMode.GrowAndShrink;
                 TableLayoutPanel t = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Dock = DockStyle.Fill, Padding = new Padding(8) };
-                TextBox tU = new TextBox { Text = isNew ? p.VUo.ToString() : p.typeUo[i] != 0 ? F(p.Uo[i]) : p.Hvol[i].ToString(), Width = 120 };
+                TextBox tU = new TextBox { Text = isNew ? (p.VUo > 0 ? p.VUo : cpdaControls.CPDAsetup.DP.HVol).ToString() : p.typeUo[i] != 0 ? F(p.Uo[i]) : p.Hvol[i].ToString(), Width = 120 };
                 CheckBox cUo = new CheckBox { Text = "x Uo", Checked = !isNew && p.typeUo[i] != 0, AutoSize = true };
                 TextBox tN = new TextBox { Text = isNew ? "1" : p.n[i].ToString(), Width = 120 };
                 TextBox tP = new TextBox { Text = isNew ? cpdaControls.CPDAsetup.DP.pCl.ToString() : p.pCL[i].ToString(), Width = 120 };
@@ -872,11 +872,11 @@ namespace CPDAexplorer
                 cT.SelectedIndex = isNew ? 0 : Math.Min(1, (int)p.type[i]);
                 Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
                 Button cancel = new Button { Text = Resources.strCancel, DialogResult = DialogResult.Cancel };
-                t.Controls.Add(new Label { Text = Resources.strVoltage, AutoSize = true }, 0, 0); t.Controls.Add(tU, 1, 0);
+                t.Controls.Add(new Label { Text = columnHeader4.Text, AutoSize = true }, 0, 0); t.Controls.Add(tU, 1, 0);
                 t.Controls.Add(cUo, 1, 1);
-                t.Controls.Add(new Label { Text = Resources.strNumber, AutoSize = true }, 0, 2); t.Controls.Add(tN, 1, 2);
+                t.Controls.Add(new Label { Text = columnHeader6.Text, AutoSize = true }, 0, 2); t.Controls.Add(tN, 1, 2);
                 t.Controls.Add(new Label { Text = Resources.strPDLevel_pCl, AutoSize = true }, 0, 3); t.Controls.Add(tP, 1, 3);
-                t.Controls.Add(new Label { Text = Resources.strMeasure, AutoSize = true }, 0, 4); t.Controls.Add(cT, 1, 4);
+                t.Controls.Add(new Label { Text = columnHeader7.Text, AutoSize = true }, 0, 4); t.Controls.Add(cT, 1, 4);
                 t.Controls.Add(ok, 0, 5); t.Controls.Add(cancel, 1, 5);
                 f.Controls.Add(t);
                 f.AcceptButton = ok;
