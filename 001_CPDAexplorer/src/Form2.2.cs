@@ -421,7 +421,8 @@ namespace CPDAexplorer
             resources.ApplyResources(tabControl3, "tabControl3");
             tabControl3.Name = "tabControl3";
             tabControl3.SelectedIndex = 0;
-            tabControl3.ImageList = new System.Windows.Forms.ImageList(components); // under Mono a TabPage.ImageKey needs its TabControl's ImageList
+            // The tab pages set an ImageKey; Mono needs an image list on the tab control for that.
+            tabControl3.ImageList = new System.Windows.Forms.ImageList(components);
             // 
             // tabPage2
             // 

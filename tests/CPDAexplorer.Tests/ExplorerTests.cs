@@ -45,7 +45,7 @@ namespace CPDAexplorer.Tests
             ps.BasePath = basePath;
             ps.CurrentSavePath = basePath;
             ps.ReportDirPath = basePath;
-            ps.DestSocket = new System.Net.IPEndPoint(System.Net.IPAddress.Loopback, 5001);
+            ps.DestSocket = new System.Net.IPEndPoint(new System.Net.IPAddress(new byte[] { 127, 0, 0, 1 }), 5001);
             Assert.True(ps.Save());
         }
 
@@ -189,6 +189,33 @@ namespace CPDAexplorer.Tests
             Assert.Equal(2047, chart.Series[0].Count);
             // The cursors land on the calibrator's pulse and on its reflection 2000 ns later.
             Assert.InRange(Math.Abs(Get<double>(form, "cT2") - Get<double>(form, "cT1")), 1950, 2050);
+        }
+
+        [Fact]
+        public void SettingsDialogRefusesWordStoresLinkTypeAndChecksThePort()
+        {
+            ProgrammSettings ps = new ProgrammSettings();
+            ps.SetDefaults();
+            ps.DestSocket = new System.Net.IPEndPoint(new System.Net.IPAddress(new byte[] { 127, 0, 0, 1 }), 5001);
+            using (ProgramSettingsForm f = new ProgramSettingsForm(ps))
+            {
+                f.Show();
+                Application.DoEvents();
+                ComboBox format = Get<ComboBox>(f, "comboBoxFormat");
+                bool refused = false;
+                Answer(() => format.SelectedIndex = 0, d => { refused = true; d.DialogResult = DialogResult.OK; return true; });
+                Assert.True(refused);
+                Assert.Equal(1, format.SelectedIndex);
+                Assert.Equal(ReportFormat.Pdf, ps.Format);
+
+                Get<RadioButton>(f, "radioButtonWLAN").Checked = true;
+                Assert.Equal(DataInterface.WLAN, ps.Dinterface);
+
+                Get<TextBox>(f, "textBoxPort").Text = "70000";
+                Answer(() => Call(f, "button1_Click", null, EventArgs.Empty), d => { d.DialogResult = DialogResult.OK; return true; });
+                Assert.False(f.dataOK);
+                Assert.Equal(5001, ps.DestSocket.Port);
+            }
         }
 
         [Fact]
