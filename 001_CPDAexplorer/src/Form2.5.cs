@@ -33,6 +33,10 @@ namespace CPDAexplorer
             trackBar2.Value = regLevel;
             textBox20.Text = F(cpdaControls.AD.DACvoltage);
             textBox21.Text = "0.1";
+            saveFileDialogDataCalib.Filter = openFileDialogDataCalib.Filter = Resources.strCalibData + " (*.cdm)|*.cdm";
+            saveFileDialogDataCalib.DefaultExt = "cdm";
+            saveFileDialogMeasureProgram.Filter = openFileDialogMeasureProgram.Filter = Resources.strMeasureProgram + " (*.prg)|*.prg";
+            saveFileDialogMeasureProgram.DefaultExt = "prg";
             workerStop = false;
             worker = new Thread(WorkerLoop);
             worker.IsBackground = true;
@@ -745,6 +749,9 @@ namespace CPDAexplorer
             }
             saveFileDialog1.InitialDirectory = PS.CurrentSavePath;
             saveFileDialog1.FileName = cpdaControls.GetFileName(PDHeader.typeFile, PDHeader);
+            string ext = System.IO.Path.GetExtension(saveFileDialog1.FileName);
+            saveFileDialog1.Filter = "*" + ext + "|*" + ext;
+            saveFileDialog1.DefaultExt = ext.TrimStart('.');
             saveFileDialog1.ShowDialog();
         }
 
