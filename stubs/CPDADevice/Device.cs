@@ -54,7 +54,7 @@ namespace CPDADevice
         public Device()
         {
             Esetup es = new Esetup();
-            es.kofPD = 100f;
+            es.kofPD = 1f;
             es.kofU = 1000f;
             es.kofI = 0.001f;
             es.C = 1f;
@@ -89,12 +89,12 @@ namespace CPDADevice
             Setup su = new Setup();
             su.DP.HVol = 10000;
             su.DP.Frequency = 0.1f;
-            su.DP.kofPD = 100f;
+            su.DP.kofPD = 1f;
             su.DP.nReg = 2;
             su.DP.timeReg = 10;
             su.DP.kofUItoV = 1e-4f;
             su.DP.kofPDtoV = 0.001f;
-            su.DP.sensitivity = 10f;
+            su.DP.sensitivity = 1f;
             su.DP.pCl = 100;
             su.DP.koefZD = 1f;
             su.DP.kofU = 1000f;
@@ -427,7 +427,7 @@ namespace CPDADevice
             Setup su = From<Setup>(setup);
             CalibResult cr = new CalibResult();
             cr.Data = new int[8192];
-            cr.kofPD = su.DP.kofPD > 0 ? su.DP.kofPD : 100f;
+            cr.kofPD = su.DP.kofPD > 0 ? su.DP.kofPD : 1f;
             cr.kofPDtoV = su.DP.kofPDtoV > 0 ? su.DP.kofPDtoV : 0.001f;
             cr.Version = 5;
             cr.RegFreq = 100000000;
@@ -435,7 +435,7 @@ namespace CPDADevice
             double len, ku;
             CableOf(out len, out ku);
             int delay = (int)Math.Round(2 * len * ku / C0 * cr.RegFreq);
-            double amp = 100.0 / (cr.kofPD * cr.kofPDtoV);      // 100 pC calibrator
+            double amp = 100.0 / (cr.kofPD * cr.kofPDtoV * 1000);      // 100 pC calibrator at 1 nC/V
             for (int i = 0; i < cr.DataLen; i++)
             {
                 double v = Noise(2);
@@ -475,11 +475,12 @@ namespace CPDADevice
             h.Num = (uint)stored.Count;
             h.Dparams = su.DP;
             h.Dparams.HVol = (int)u;
-            if (h.Dparams.kofPD <= 0) h.Dparams.kofPD = es.kofPD > 0 ? es.kofPD : 100f;
+            if (h.Dparams.kofPD <= 0) h.Dparams.kofPD = es.kofPD > 0 ? es.kofPD : 1f;
             if (h.Dparams.kofU <= 0) h.Dparams.kofU = es.kofU > 0 ? es.kofU : 1000f;
             if (h.Dparams.kofI <= 0) h.Dparams.kofI = es.kofI > 0 ? es.kofI : 0.001f;
             if (h.Dparams.kofUItoV <= 0) h.Dparams.kofUItoV = 1e-4f;
             if (h.Dparams.kofPDtoV <= 0) h.Dparams.kofPDtoV = 0.001f;
+            if (h.Dparams.sensitivity <= 0) h.Dparams.sensitivity = 1f;
             if (h.Dparams.Frequency <= 0) h.Dparams.Frequency = 0.1f;
             if (kind == Job.SmallReg) h.Dparams.nReg = Math.Max(1, Math.Min(16, jobParam + 1));
             if (cpdaControls.cInd(h.Dparams.nReg) == 0) h.Dparams.nReg = 2;
@@ -534,7 +535,7 @@ namespace CPDADevice
         {
             double len, ku;
             CableOf(out len, out ku);
-            double perPC = h.Dparams.kofPDtoV * h.Dparams.kofPD;
+            double perPC = h.Dparams.kofPDtoV * h.Dparams.kofPD * h.Dparams.sensitivity * 1000;
             double seconds = h.NLF / (double)h.RegLFFreq;
             // Discharge times, near the crests of the LF voltage.
             double[] times = new double[nPart];
