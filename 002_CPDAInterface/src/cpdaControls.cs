@@ -190,7 +190,7 @@ namespace CPDAInterface
             public uint RegPDFreq;    // частота регистрации ЧР
             public float TimeConst;   // постоянная времени
             public uint NLF;          // количество точек НЧ в регистрации
-            public byte typeFile;     // тип файла измерений (0 - PDM, 1 - TTM, 2 - CDM)
+            public byte typeFile;     // тип файла измерений (0 - PDM, 1 - STM, 2 - CDM, 3 - TTM)
             public float cT1;         // скользящее среднее емкости от 4п/U2 В ФАЙЛЕ НЕ УЧАСТВУЕТ (in-file non-participant)
             public float cT2;         // скользящее среднее емкости от 4п/U3 В ФАЙЛЕ НЕ УЧАСТВУЕТ (in-file non-participant)
             public uint Empty2;       // Empty
