@@ -20,6 +20,10 @@ namespace CPDAexplorer
         {
             firstconnection = true;
             CheckRemoveCalibrator = false;
+            if (!radioButton3.Checked && !radioButton4.Checked) radioButton5.Checked = true;
+            SelectIndex(comboBoxPoverka, 0);
+            tChart2.Text = Resources.strCharge;
+            tChart4.Text = Resources.strRefPDChannel;
             cyclework = false;
             ShowInfo();
             showDParams();
@@ -27,6 +31,12 @@ namespace CPDAexplorer
             lSourceOff();
             rbPD_Click(rbPD.Checked ? rbPD : rbTg.Checked ? rbTg : rBVLF.Checked ? rBVLF : rbTest, null);
             trackBar2.Value = regLevel;
+            textBox20.Text = F(cpdaControls.AD.DACvoltage);
+            textBox21.Text = "0.1";
+            saveFileDialogDataCalib.Filter = openFileDialogDataCalib.Filter = Resources.strCalibData + " (*.cdm)|*.cdm";
+            saveFileDialogDataCalib.DefaultExt = "cdm";
+            saveFileDialogMeasureProgram.Filter = openFileDialogMeasureProgram.Filter = Resources.strMeasureProgram + " (*.prg)|*.prg";
+            saveFileDialogMeasureProgram.DefaultExt = "prg";
             workerStop = false;
             worker = new Thread(WorkerLoop);
             worker.IsBackground = true;
@@ -441,7 +451,7 @@ namespace CPDAexplorer
             if (localChange) return;
             int i = ((ComboBox)sender).SelectedIndex;
             if (i < 0) return;
-            cpdaControls.CPDAsetup.DP.gain = (byte)i;
+            cpdaControls.CPDAsetup.DP.gain = (byte)(1 << i);
             showDParams();
         }
 
@@ -600,6 +610,9 @@ namespace CPDAexplorer
         /// </summary>
         private void ShowHVC()
         {
+            // Rows added here keep their ADC voltage (Tag) for the k, b fit when the device gives the same row back.
+            object[] tags = new object[listView2.Items.Count];
+            for (int i = 0; i < tags.Length; i++) tags[i] = listView2.Items[i].Tag;
             listView2.Items.Clear();
             tChart3.Series.Clear();
             tChart3.Aspect.View3D = false;
@@ -610,7 +623,8 @@ namespace CPDAexplorer
             tChart3.Series.Add(ser);
             for (int i = 0; HVC.dac != null && i < HVC.nS && i < 75; i++)
             {
-                listView2.Items.Add(new ListViewItem(new string[] { (i + 1).ToString(), HVC.dac[i].ToString("0.0000"), HVC.HVdata[i].ToString() }));
+                ListViewItem it = listView2.Items.Add(new ListViewItem(new string[] { (i + 1).ToString(), HVC.dac[i].ToString("0.0000"), HVC.HVdata[i].ToString() }));
+                if (i < tags.Length) it.Tag = tags[i];
                 ser.Add(HVC.dac[i], HVC.HVdata[i]);
             }
             tChart3.Refresh();
@@ -692,17 +706,6 @@ namespace CPDAexplorer
         {
             if (!CollectCable() || !CollectDP()) { cyclework = false; return; }
             int t = MeasType();
-            tChart2.Series.Clear();
-            tChart2.Aspect.View3D = false;
-            tChart2.Legend.Visible = false;
-            tChart2.Axes.Bottom.Title.Text = Resources.Ed_izm_ms;
-            tChart2.Axes.Left.Title.Text = Resources.Ed_izm_V;
-            tChart2.Series.Add(new Steema.TeeChart.Styles.Line());
-            periodSeries = false;
-            CurChart = 0;
-            UpdateChart = false;
-            globSum = 0;
-            chv = 0;
             if (!StartJob(() =>
             {
                 byte c = MeasureOnce(PS, t, true);
@@ -746,6 +749,9 @@ namespace CPDAexplorer
             }
             saveFileDialog1.InitialDirectory = PS.CurrentSavePath;
             saveFileDialog1.FileName = cpdaControls.GetFileName(PDHeader.typeFile, PDHeader);
+            string ext = System.IO.Path.GetExtension(saveFileDialog1.FileName);
+            saveFileDialog1.Filter = "*" + ext + "|*" + ext;
+            saveFileDialog1.DefaultExt = ext.TrimStart('.');
             saveFileDialog1.ShowDialog();
         }
 
@@ -864,20 +870,20 @@ namespace CPDAexplorer
                 f.AutoSize = true;
                 f.AutoSizeMode = AutoSizeMode.GrowAndShrink;
                 TableLayoutPanel t = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Dock = DockStyle.Fill, Padding = new Padding(8) };
-                TextBox tU = new TextBox { Text = isNew ? p.VUo.ToString() : p.typeUo[i] != 0 ? F(p.Uo[i]) : p.Hvol[i].ToString(), Width = 120 };
+                TextBox tU = new TextBox { Text = isNew ? (p.VUo > 0 ? p.VUo : cpdaControls.CPDAsetup.DP.HVol).ToString() : p.typeUo[i] != 0 ? F(p.Uo[i]) : p.Hvol[i].ToString(), Width = 120 };
                 CheckBox cUo = new CheckBox { Text = "x Uo", Checked = !isNew && p.typeUo[i] != 0, AutoSize = true };
                 TextBox tN = new TextBox { Text = isNew ? "1" : p.n[i].ToString(), Width = 120 };
                 TextBox tP = new TextBox { Text = isNew ? cpdaControls.CPDAsetup.DP.pCl.ToString() : p.pCL[i].ToString(), Width = 120 };
                 ComboBox cT = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 120 };
-                cT.Items.AddRange(new object[] { Resources.strPD_, "tg" });
+                cT.Items.AddRange(new object[] { rbPD.Text, rbTg.Text });
                 cT.SelectedIndex = isNew ? 0 : Math.Min(1, (int)p.type[i]);
                 Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
                 Button cancel = new Button { Text = Resources.strCancel, DialogResult = DialogResult.Cancel };
-                t.Controls.Add(new Label { Text = Resources.strVoltage, AutoSize = true }, 0, 0); t.Controls.Add(tU, 1, 0);
+                t.Controls.Add(new Label { Text = columnHeader4.Text, AutoSize = true }, 0, 0); t.Controls.Add(tU, 1, 0);
                 t.Controls.Add(cUo, 1, 1);
-                t.Controls.Add(new Label { Text = Resources.strNumber, AutoSize = true }, 0, 2); t.Controls.Add(tN, 1, 2);
+                t.Controls.Add(new Label { Text = columnHeader6.Text, AutoSize = true }, 0, 2); t.Controls.Add(tN, 1, 2);
                 t.Controls.Add(new Label { Text = Resources.strPDLevel_pCl, AutoSize = true }, 0, 3); t.Controls.Add(tP, 1, 3);
-                t.Controls.Add(new Label { Text = Resources.strMeasure, AutoSize = true }, 0, 4); t.Controls.Add(cT, 1, 4);
+                t.Controls.Add(new Label { Text = columnHeader7.Text, AutoSize = true }, 0, 4); t.Controls.Add(cT, 1, 4);
                 t.Controls.Add(ok, 0, 5); t.Controls.Add(cancel, 1, 5);
                 f.Controls.Add(t);
                 f.AcceptButton = ok;

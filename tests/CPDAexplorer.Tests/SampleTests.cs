@@ -204,5 +204,73 @@ namespace CPDAexplorer.Tests
                 Assert.Equal("14000", Field<TextBox>(f, "textBox2").Text);
             }
         }
+
+        [Fact]
+        public void RightClickOnPulse_MovesCursor2_AndDistance()
+        {
+            PDprogramm p = BuildSample();
+            using (SampleForm f = new SampleForm(p, "", false, PS))
+            {
+                Assert.InRange(p.AnalyseArray[0].Info[0].Distance, 860, 875);
+                f.Show();
+                Field<TabControl>(f, "tabControl1").SelectedIndex = 2;
+                Application.DoEvents();
+                Steema.TeeChart.TChart chart = Field<Steema.TeeChart.TChart>(f, "tChart2");
+                int x = chart.Series[0].CalcXPosValue(1000.0);
+                MouseEventArgs right = new MouseEventArgs(MouseButtons.Right, 1, x, 50, 0);
+                // A plain right click (no Space held; user32 is not there under Mono) sets cursor 2.
+                typeof(SampleForm).GetMethod("tChart2_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { chart, right });
+                typeof(SampleForm).GetMethod("tChart2_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { chart, right });
+                // 600 ns between the cursors: 1000 m - 600 ns * 0.2998 m/ns / (2 * 1.7) = 947 m.
+                Assert.InRange(p.AnalyseArray[0].Info[0].CusorTime[1], 985, 1015);
+                Assert.InRange(p.AnalyseArray[0].Info[0].Distance, 940, 955);
+                Assert.StartsWith("94", Field<TextBox>(f, "textBoxDistance").Text);
+            }
+        }
+
+        [Fact]
+        public void TanDeltaFile_GivesTheSamplesFrequencyCapacitanceAndTan()
+        {
+            MeasurementFiles.WriteTtm(Path.Combine(basePath, "Base", "cable", "t.ttm"), 100, 0.01, 10, 10);
+            PDprogramm p = BuildSample();
+            AnalyseItem t = new AnalyseItem("Base\\cable\\t.ttm", 0);
+            Assert.True(t.Ready);
+            Assert.Equal((int)AnalyseItem.TMType.TG, t.Type);
+            p.ItemAdd(t);
+            // The report shows microfarads and percent: C = 1 / (L w^2) = 0.2533 uF, tan 1 %.
+            Assert.InRange(p.GetFreq(0), 99.5, 100.5);
+            Assert.InRange(p.GetCapacitance(0), 0.250, 0.256);
+            Assert.InRange(p.GetTan(0), 0.95, 1.05);
+            Assert.Equal(0.0, p.GetCapacitance(1));
+        }
+
+        [Fact]
+        public void Grouping_AveragesEachPhasesPulses_AndGroupsOfARemovedFileEmpty()
+        {
+            PDprogramm p = BuildSample();
+            using (SampleForm f = new SampleForm(p, "", false, PS))
+            {
+                typeof(SampleForm).GetMethod("Calculate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { 80.0 });
+                // The pulses of one file differ only in height, so each phase makes one group of all
+                // of them; pass 2 compares them with the group's average.
+                Assert.Equal(2, p.AControl.Count);
+                Assert.Equal(Pulses, p.AControl[0].Items.Count);
+                Assert.Equal(Pulses, p.AControl[1].Items.Count);
+                Assert.Equal(1, p.AControl[1].phase);
+                AverageControlNew b = p.AControl[1];
+                Assert.Equal(p.RefLen - 1, b.data.Length);
+                // The average is scaled to a peak of 1 like the compared pulses; Max holds the
+                // peaks of the 50-sample blocks: the pulse in block 0, its reflection in block 2.
+                Assert.Equal(1.0, b.Max[0], 6);
+                Assert.InRange(b.Max[2], 0.4, 0.6);
+                Assert.True(b.Max[4] < 0.05);
+
+                p.ItemRemove(1);
+                b.recalcData(p, PS);
+                Assert.Empty(b.Items);
+                p.AControl[0].recalcData(p, PS);
+                Assert.Equal(Pulses, p.AControl[0].Items.Count);
+            }
+        }
     }
 }
