@@ -288,6 +288,7 @@ namespace CPDAexplorer {
 		}
 
 		private void button1_Click_1(object sender, System.EventArgs e) {
+			dateFilter = null;
 			string[] str = new string[0];
 			string SelNodeName = treeView1.SelectedNode.FullPath;
 			bool tmp = false;
@@ -314,7 +315,8 @@ namespace CPDAexplorer {
 
 		/// <summary>
 		/// This blocks the UI thread, polling every 100 ms until both background loops report that
-		/// they have stopped. Closing hangs for as long as either flag stays false.
+		/// they have stopped. The status poll looks at NeedEndProc every 100 ms, so closing ends
+		/// within about a second (later only while a device request waits for its timeout).
 		/// </summary>
 		private void Form1_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e) {
 			NeedEndProc = true;

@@ -23,8 +23,8 @@ namespace CPDAexplorer
         /// </summary>
         public static ProgrammSettings PS = new ProgrammSettings();
 
-        // No background loop runs beside the window, so both are reported as ended.
-        private static bool EndProc=true, EndProc2=true, NeedEndProc=false, NeedEndProc2=false ;
+        // EndProc: the status poll (StatusLoop) has ended. No second loop runs, so EndProc2 starts as ended.
+        private static bool EndProc=false, EndProc2=true, NeedEndProc=false, NeedEndProc2=false ;
 
         private System.ComponentModel.IContainer components;
         private Steema.TeeChart.TChart tChartOnePD, tChartInOne, tChart3, tChart4;
@@ -76,7 +76,8 @@ namespace CPDAexplorer
                 if (!root) aNode.ImageKey = "folder";
                 GetDirectories(subDir.GetDirectories(), ref aNode, false);
                 foreach (System.IO.FileInfo fi in subDir.GetFiles())
-                    aNode.Nodes.Add(new TreeNode(fi.Name, 1, 1) { Tag = fi });
+                    if (dateFilter == null || fi.Name.StartsWith(dateFilter))
+                        aNode.Nodes.Add(new TreeNode(fi.Name, 1, 1) { Tag = fi });
                 if (root) nodeToAddTo = aNode;
                 else nodeToAddTo.Nodes.Add(aNode);
             }
@@ -138,10 +139,35 @@ namespace CPDAexplorer
         }
 
         /// <summary>
-        /// button2 sits in no container, so no user reaches it.
+        /// Polls the link and the device's levels each second for the status strip, with the same
+        /// requests as the remote-control window's worker; ends when NeedEndProc is set.
+        /// </summary>
+        private static void StatusLoop()
+        {
+            System.DateTime last = System.DateTime.MinValue;
+            while (!NeedEndProc)
+            {
+                if ((System.DateTime.Now - last).TotalMilliseconds >= 1000)
+                {
+                    last = System.DateTime.Now;
+                    if (CPDAInterface.cpdaControls.GetBatteryLevel(true)) CPDAInterface.cpdaControls.GetHumLevel(true);
+                }
+                System.Threading.Thread.Sleep(100);
+            }
+            EndProc = true;
+        }
+
+        // Start of the measurement files' names of the date to show (MEAS_YYYY_MM_DD); null shows every file.
+        private string dateFilter;
+
+        /// <summary>
+        /// Apply: the tree shows only the measurement files of the picked date; Обновить shows all again.
         /// </summary>
         private void button2_Click(object sender, System.EventArgs e)
         {
+            dateFilter = "MEAS_" + dateTimePicker1.Value.ToString("yyyy_MM_dd");
+            PopulateTreeView();
+            treeView1.ExpandAll();
         }
 	}
 }

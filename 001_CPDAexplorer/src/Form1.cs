@@ -38,6 +38,8 @@ namespace CPDAexplorer
         private void Form1_Load(System.Object sender, EventArgs e)
         {
             CPDAInterface.DataProcess.MAction = new System.Action(Form2.GetSetup);
+            EndProc = NeedEndProc = false;
+            new System.Threading.Thread(StatusLoop) { IsBackground = true }.Start();
         }
 
         /// <summary>

@@ -708,8 +708,10 @@ namespace CPDAexplorer
             int t = MeasType();
             if (!StartJob(() =>
             {
-                byte c = MeasureOnce(PS, t, true);
-                lock (_lock) { typeMeas = t; dimCode = c; infomeasureEnd = true; }
+                // A measurement that throws ends as one whose device answer failed (2).
+                byte c = 2;
+                try { c = MeasureOnce(PS, t, true); }
+                finally { lock (_lock) { typeMeas = t; dimCode = c; infomeasureEnd = true; } }
             }))
             {
                 cyclework = false;

@@ -160,11 +160,19 @@ namespace CPDAexplorer.Tests
             cpdaControls.Programm p = cpdaControls.CPDAsetup.Prog;
             p.nSteps = 2;
             p.Hvol[0] = 5000; p.n[0] = 1; p.type[0] = 0;
-            p.Hvol[1] = 8000; p.n[1] = 1; p.type[1] = 1;
+            p.Hvol[1] = 8000; p.n[1] = 1; p.type[1] = 1; p.pCL[1] = 300;
             p.interval = 0;
             cpdaControls.CPDAsetup.Prog = p;
+            int hv = cpdaControls.CPDAsetup.DP.HVol, pCl = cpdaControls.CPDAsetup.DP.pCl;
             Form2.RunProgramme(ps);
             Assert.False(DataProcess.GetCommand(6));
+            // The setup before the run is back in memory and on the device.
+            Assert.Equal(hv, cpdaControls.CPDAsetup.DP.HVol);
+            cpdaControls.CPDAsetup.DP.HVol = 0;
+            cpdaControls.CPDAsetup.DP.pCl = 0;
+            Form2.GetSetup();
+            Assert.Equal(hv, cpdaControls.CPDAsetup.DP.HVol);
+            Assert.Equal(pCl, cpdaControls.CPDAsetup.DP.pCl);
             string[] files = Directory.GetFiles(ps.CurrentSavePath);
             Array.Sort(files);
             Assert.Equal(2, files.Length);

@@ -29,7 +29,7 @@ namespace CPDAexplorer.Tests
 
         public void Dispose()
         {
-            if (form != null) form.Dispose();
+            if (form != null) { form.Close(); form.Dispose(); }
             if (savedSettings != null) File.WriteAllBytes(settingsFile, savedSettings);
             else if (File.Exists(settingsFile)) File.Delete(settingsFile);
             Directory.Delete(basePath, true);
@@ -38,14 +38,15 @@ namespace CPDAexplorer.Tests
         /// <summary>
         /// Writes the settings file the constructor loads: base folder here, device on 127.0.0.1.
         /// </summary>
-        private void WriteSettings()
+        private void WriteSettings(DataInterface link = DataInterface.USB, int port = 5001)
         {
             ProgrammSettings ps = new ProgrammSettings();
             ps.SetDefaults();
             ps.BasePath = basePath;
             ps.CurrentSavePath = basePath;
             ps.ReportDirPath = basePath;
-            ps.DestSocket = new System.Net.IPEndPoint(new System.Net.IPAddress(new byte[] { 127, 0, 0, 1 }), 5001);
+            ps.Dinterface = link;
+            ps.DestSocket = new System.Net.IPEndPoint(new System.Net.IPAddress(new byte[] { 127, 0, 0, 1 }), port);
             Assert.True(ps.Save());
         }
 
@@ -67,6 +68,21 @@ namespace CPDAexplorer.Tests
         private static void Call(object o, string name, params object[] args)
         {
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        /// <summary>
+        /// Pumps the window's messages until cond holds or ms have passed.
+        /// </summary>
+        private static bool WaitFor(Func<bool> cond, int ms)
+        {
+            System.Diagnostics.Stopwatch sw = System.Diagnostics.Stopwatch.StartNew();
+            while (!cond())
+            {
+                if (sw.ElapsedMilliseconds > ms) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            return true;
         }
 
         private TreeView Tree { get { return Get<TreeView>(form, "treeView1"); } }
@@ -164,6 +180,15 @@ namespace CPDAexplorer.Tests
             string title = Get<Steema.TeeChart.TChart>(form, "tChartOnePD").Text;
             double distance = Number(title.Substring(title.IndexOf("L= ") + 3));
             Assert.InRange(distance, 905, 918);
+
+            // + takes a quarter of the shown span off each side, - adds a quarter of it to each side.
+            Steema.TeeChart.Axis bottom = inOne.Axes.Bottom;
+            double min = bottom.Minimum, span = bottom.Maximum - bottom.Minimum;
+            Call(form, "Form1_KeyDown_1", null, new KeyEventArgs(Keys.Add));
+            Assert.Equal(span / 2, bottom.Maximum - bottom.Minimum, 6);
+            Assert.Equal(min + span / 4, bottom.Minimum, 6);
+            Call(form, "Form1_KeyDown_1", null, new KeyEventArgs(Keys.Subtract));
+            Assert.Equal(span * 3 / 4, bottom.Maximum - bottom.Minimum, 6);
         }
 
         [Fact]
@@ -247,6 +272,94 @@ namespace CPDAexplorer.Tests
             });
             Assert.False(Directory.Exists(Path.Combine(basePath, "Base", "Line1", "Cable7")));
             Assert.Null(Find(Tree.Nodes, "Base\\Line1\\Cable7"));
+        }
+
+        [Fact]
+        public void ApplyShowsTheDaysMeasurementsAndRefreshShowsAll()
+        {
+            foreach (string f in new[] { "MEAS_2026_03_04_10_00_00.pdm", "MEAS_2026_03_05_10_00_00.ttm", "s.pdp" })
+                File.WriteAllBytes(Path.Combine(basePath, "Base", "Line1", f), new byte[0]);
+            Directory.CreateDirectory(Path.Combine(basePath, "Base", "Line2"));
+            OpenForm();
+            Get<DateTimePicker>(form, "dateTimePicker1").Value = new DateTime(2026, 3, 4);
+            Call(form, "button2_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "MEAS_2026_03_04_10_00_00.pdm" }, Find(Tree.Nodes, "Base\\Line1").Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+            Assert.NotNull(Find(Tree.Nodes, "Base\\Line2"));
+
+            Call(form, "button1_Click_1", null, EventArgs.Empty);
+            Assert.Equal(3, Find(Tree.Nodes, "Base\\Line1").Nodes.Count);
+        }
+
+        [Fact]
+        public void StatusStripFollowsTheDeviceByItselfAndClosingEndsItsPoll()
+        {
+            CPDADevice.DeviceServer server = new CPDADevice.DeviceServer();
+            server.Start(0);
+            try
+            {
+                WriteSettings(DataInterface.WLAN, server.Port);
+                form = new Form1();
+                form.Show();
+                ToolStripStatusLabel link = Get<ToolStripStatusLabel>(form, "toolStripStatusLabel1");
+                Assert.True(WaitFor(() => link.Text == Properties.Resources.strDeviceConnected, 5000));
+                Assert.StartsWith(Properties.Resources.strDeviceBattery, Get<ToolStripStatusLabel>(form, "toolStripStatusLabel3").Text);
+                Assert.StartsWith("DT=", Get<ToolStripStatusLabel>(form, "toolStripStatusLabel5").Text);
+
+                server.Stop();
+                Assert.True(WaitFor(() => link.Text == Properties.Resources.strDEVICE_NOT_CONNECTED, 5000));
+
+                System.Diagnostics.Stopwatch sw = System.Diagnostics.Stopwatch.StartNew();
+                form.Close();
+                Assert.True(sw.ElapsedMilliseconds < 1500);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
+        public void RemoteControlShowsThePDMaximumInPCAsTheMainWindowDoes()
+        {
+            CPDADevice.DeviceServer server = new CPDADevice.DeviceServer();
+            server.Start(0);
+            try
+            {
+                CPDAInterface.DataProcess.UseUSB = false;
+                CPDAInterface.DataProcess.EndPoint = new System.Net.IPEndPoint(System.Net.IPAddress.Loopback, server.Port);
+                Form2.GetSetup();
+                ProgrammSettings ps = new ProgrammSettings();
+                ps.SetDefaults();
+                ps.CurrentSavePath = Path.Combine(basePath, "Base", "Line1");
+                Assert.Equal(0, Form2.MeasureOnce(ps, 0, true));
+                OpenForm();
+                Select("Base\\Line1\\" + Path.GetFileName(Form2.lastFile));
+                double mainMax = Number(Get<TextBox>(form, "textBoxQ").Text);
+                Assert.True(mainMax > 100);
+
+                using (Form2 f2 = new Form2(ps))
+                {
+                    // The result box: "pulses: N (over the threshold)" and "maximum: M pC".
+                    Func<int, double[]> show = pCl =>
+                    {
+                        Form2.PDHeader.Dparams.pCl = pCl;
+                        Call(f2, "showDimData");
+                        string[] lines = Get<TextBox>(f2, "textBoxInfo").Lines;
+                        string pulses = lines.First(l => l.StartsWith(Properties.Resources.strNPulses));
+                        string max = lines.First(l => l.StartsWith(Properties.Resources.strMaximum));
+                        return new[] { double.Parse(pulses.Substring(pulses.IndexOf('(') + 1).TrimEnd(')')), Number(max.Substring(max.IndexOf(':') + 2)) };
+                    };
+                    double[] low = show(1), high = show((int)mainMax + 1);
+                    Assert.InRange(low[1], mainMax - 1, mainMax + 1);
+                    Assert.Equal(Form2.PDHeader.NPart, low[0]);
+                    Assert.Equal(0, high[0]);
+                }
+            }
+            finally
+            {
+                CPDAInterface.DataProcess.LinkConnect = false;
+                server.Stop();
+            }
         }
     }
 }
