@@ -22,8 +22,6 @@ namespace Steema.TeeChart.Drawing
         public bool Visible { get; set; }
         public LinearGradientMode Direction { get; set; }
         public int Transparency { get; set; }
-        public Color StartColor { get; set; }
-        public Color EndColor { get; set; }
     }
 
     public class ChartBrush
@@ -80,7 +78,6 @@ namespace Steema.TeeChart.Drawing
     public class PanelBevel
     {
         public BevelStyles Outer { get; set; } = BevelStyles.None;
-        public BevelStyles Inner { get; set; } = BevelStyles.None;
         public int Width { get; set; } = 1;
     }
 
@@ -121,12 +118,6 @@ namespace Steema.TeeChart.Drawing
         {
             using (System.Drawing.Font f = Font.Make())
                 return (int)Math.Ceiling(g.MeasureString(string.IsNullOrEmpty(text) ? "W" : text, f).Height);
-        }
-
-        public int TextWidth(string text)
-        {
-            using (System.Drawing.Font f = Font.Make())
-                return (int)Math.Ceiling(g.MeasureString(text ?? "", f).Width);
         }
 
         public void DrawLine(Pen p, Point a, Point b) { g.DrawLine(p, a, b); }

@@ -59,8 +59,6 @@ namespace Steema.TeeChart.Styles
         public SeriesMarks() { Visible = false; }
         public MarksCallout Callout { get; } = new MarksCallout();
         public MarksStyles Style { get; set; } = MarksStyles.Value;
-        public bool Clip { get; set; }
-        public int ArrowLength { get; set; }
     }
 
     public class SeriesPointer
@@ -196,9 +194,7 @@ namespace Steema.TeeChart.Styles
         }
 
         public double MaxYValue() { return YValues.Maximum; }
-        public double MinYValue() { return YValues.Minimum; }
         public double MaxXValue() { return XValues.Maximum; }
-        public double MinXValue() { return XValues.Minimum; }
 
         // Value <-> pixel mapping on the chart's bottom and left axes, the same the painting uses.
         public int CalcXPosValue(double value) { return chart == null ? 0 : chart.Axes.Bottom.CalcPosValue(value); }
@@ -206,7 +202,6 @@ namespace Steema.TeeChart.Styles
         public int CalcXPos(int index) { return CalcXPosValue(XValues[index]); }
         public int CalcYPos(int index) { return CalcYPosValue(YValues[index]); }
         public double XScreenToValue(int x) { return chart == null ? 0 : chart.Axes.Bottom.CalcPosPoint(x); }
-        public double YScreenToValue(int y) { return chart == null ? 0 : chart.Axes.Left.CalcPosPoint(y); }
 
         /// <summary>Range of the data on the horizontal (x) or vertical (y) axis, false if empty.</summary>
         internal virtual bool DataRange(bool horizontal, out double min, out double max)
@@ -283,7 +278,6 @@ namespace Steema.TeeChart.Styles
 
         public ChartPen LinePen { get; } = new ChartPen { Color = Color.Empty };
         public SeriesPointer Pointer { get; } = new SeriesPointer();
-        public bool Stairs { get; set; }
 
         internal override void Draw(System.Drawing.Graphics g, Rectangle r)
         {
@@ -323,12 +317,11 @@ namespace Steema.TeeChart.Styles
 
         public ChartPen Pen { get; } = new ChartPen();
         public int CustomBarWidth { get; set; }
-        public int BarWidthPercent { get; set; } = 70;
 
         internal int BarWidth(Rectangle r)
         {
             if (CustomBarWidth > 0) return CustomBarWidth;
-            return Math.Max(1, r.Width * BarWidthPercent / 100 / Math.Max(1, Count));
+            return Math.Max(1, r.Width * 70 / 100 / Math.Max(1, Count));
         }
 
         internal override bool DataRange(bool horizontal, out double min, out double max)
