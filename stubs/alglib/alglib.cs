@@ -12,10 +12,7 @@ public class alglib
         internal double[] d2;   // second derivatives at the knots, in units of the [0, 1] scale
     }
 
-    public class spline1dfitreport
-    {
-        public double rmserror, avgerror, avgrelerror, maxerror;
-    }
+    public class spline1dfitreport { }
 
     // Second derivatives at the m knots (spacing h, both ends zero) of the natural cubic spline through c.
     private static double[] SecondDerivatives(double[] c, double h)
@@ -114,20 +111,6 @@ public class alglib
         if (c == null) { info = -3; return; }
         s = new spline1dinterpolant { a = a, b = b, c = c, d2 = SecondDerivatives(c, h) };
 
-        rep = new spline1dfitreport();
-        double sq = 0, sa = 0, sr = 0;
-        int nr = 0;
-        for (int i = 0; i < n; i++)
-        {
-            double err = Math.Abs(spline1dcalc(s, x[i]) - y[i]);
-            sq += err * err;
-            sa += err;
-            rep.maxerror = Math.Max(rep.maxerror, err);
-            if (y[i] != 0) { sr += err / Math.Abs(y[i]); nr++; }
-        }
-        rep.rmserror = Math.Sqrt(sq / n);
-        rep.avgerror = sa / n;
-        rep.avgrelerror = nr > 0 ? sr / nr : 0;
         info = 1;
     }
 
