@@ -11,8 +11,6 @@ namespace CPDAexplorer
     /// </summary>
     public class About : Form
     {
-        private ProgrammSettings PS;
-
         private Label labelName;
         private Label labelVersion;
         private Label labelCopyright;
@@ -21,7 +19,6 @@ namespace CPDAexplorer
 
         public About(ProgrammSettings _PS)
         {
-            PS = _PS;
             InitializeComponent();
             Assembly asm = typeof(About).Assembly;
             // The product name is preferred; an assembly without one shows its title or its name.

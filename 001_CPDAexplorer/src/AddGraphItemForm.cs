@@ -14,8 +14,6 @@ namespace CPDAexplorer
         public bool dataOK;
         public string comment;
 
-        private ProgrammSettings PS;
-
         private PictureBox pictureBox1;
         private Label label1;
         private TextBox textBoxComment;
@@ -25,7 +23,6 @@ namespace CPDAexplorer
 
         public AddGraphItemForm(Bitmap image, string description, ProgrammSettings _PS)
         {
-            PS = _PS;
             dataOK = false;
             comment = description;
             InitializeComponent();

@@ -14,8 +14,6 @@ namespace CPDAexplorer
         public bool ok;
         public string name;
 
-        private ProgrammSettings PS;
-
         private Label label1;
         private TextBox textBoxName;
         private Button buttonOK;
@@ -27,7 +25,6 @@ namespace CPDAexplorer
         /// </summary>
         public EnterNameForm(ProgrammSettings _PS, string _name)
         {
-            PS = _PS;
             ok = false;
             name = _name;
             InitializeComponent();

@@ -20,12 +20,10 @@ namespace CPDAexplorer
         private ProgressBar progress;
         private System.Windows.Forms.Timer timer;
         private Thread work;
-        private string lang;
         private volatile string result;
 
         public FormDeviceImage(string _lang)
         {
-            lang = _lang;
             Text = Resources.strCPDAImage;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterScreen;

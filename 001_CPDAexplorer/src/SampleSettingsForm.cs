@@ -16,7 +16,6 @@ namespace CPDAexplorer
         public bool dataOK;
 
         private PDprogramm Sample;
-        private ProgrammSettings PS;
 
         private Label labelCableLen;
         private TextBox textBoxCableLen;
@@ -35,7 +34,6 @@ namespace CPDAexplorer
         public SampleSettingsForm(PDprogramm _Sample, ProgrammSettings _PS)
         {
             Sample = _Sample;
-            PS = _PS;
             dataOK = false;
             InitializeComponent();
             textBoxCableLen.Text = Sample.CableLen.ToString();

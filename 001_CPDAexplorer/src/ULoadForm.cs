@@ -14,7 +14,6 @@ namespace CPDAexplorer
         private Label mainLabel;
         private ProgressBar mainProgressBar;
         private Button escapeButton;
-        private ProgrammSettings PS;
         private byte _percent;
 
         /// <summary>
@@ -24,7 +23,6 @@ namespace CPDAexplorer
 
         public ULoadForm(string caption, string text, ProgrammSettings _PS)
         {
-            PS = _PS;
             mainLabel = new Label { Text = text, AutoSize = false, Dock = DockStyle.Top, Height = 24, TextAlign = ContentAlignment.MiddleLeft };
             mainProgressBar = new ProgressBar { Dock = DockStyle.Top, Height = 22, Minimum = 0, Maximum = 100 };
             escapeButton = new Button { Text = Properties.Resources.strCancel, Dock = DockStyle.Bottom, Height = 28 };
