@@ -237,10 +237,10 @@ namespace CPDAexplorer.Tests
             Assert.True(t.Ready);
             Assert.Equal((int)AnalyseItem.TMType.TG, t.Type);
             p.ItemAdd(t);
-            // The report shows microfarads and percent: C = 1 / (L w^2) = 0.2533 uF, tan 1 %.
-            Assert.InRange(p.GetFreq(0), 99.5, 100.5);
-            Assert.InRange(p.GetCapacitance(0), 0.250, 0.256);
-            Assert.InRange(p.GetTan(0), 0.95, 1.05);
+            // The values are checked in ExplorerTests.TtmShowsItsTanDelta; the report reads them here.
+            Assert.Equal(t.Lfreq, p.GetFreq(0));
+            Assert.Equal(t.Capacitance, p.GetCapacitance(0));
+            Assert.Equal(t.Tg * 100, p.GetTan(0));
             Assert.Equal(0.0, p.GetCapacitance(1));
         }
 
