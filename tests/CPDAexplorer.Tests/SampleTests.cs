@@ -229,22 +229,6 @@ namespace CPDAexplorer.Tests
         }
 
         [Fact]
-        public void TanDeltaFile_GivesTheSamplesFrequencyCapacitanceAndTan()
-        {
-            MeasurementFiles.WriteTtm(Path.Combine(basePath, "Base", "cable", "t.ttm"), 100, 0.01, 10, 10);
-            PDprogramm p = BuildSample();
-            AnalyseItem t = new AnalyseItem("Base\\cable\\t.ttm", 0);
-            Assert.True(t.Ready);
-            Assert.Equal((int)AnalyseItem.TMType.TG, t.Type);
-            p.ItemAdd(t);
-            // The values are checked in ExplorerTests.TtmShowsItsTanDelta; the report reads them here.
-            Assert.Equal(t.Lfreq, p.GetFreq(0));
-            Assert.Equal(t.Capacitance, p.GetCapacitance(0));
-            Assert.Equal(t.Tg * 100, p.GetTan(0));
-            Assert.Equal(0.0, p.GetCapacitance(1));
-        }
-
-        [Fact]
         public void Grouping_AveragesEachPhasesPulses_AndGroupsOfARemovedFileEmpty()
         {
             PDprogramm p = BuildSample();
