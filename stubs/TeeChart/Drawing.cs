@@ -56,8 +56,6 @@ namespace Steema.TeeChart.Drawing
         public float SizeFloat { get; set; } = 8f;
         public int Size { get { return (int)Math.Round(SizeFloat); } set { SizeFloat = value; } }
         public bool Bold { get; set; }
-        public bool Italic { get; set; }
-        public bool Underline { get; set; }
         public Color Color { get; set; } = Color.Black;
         public GraphicsUnit Unit { get; set; } = GraphicsUnit.Point;
         public Shadow Shadow { get; } = new Shadow();
@@ -67,8 +65,6 @@ namespace Steema.TeeChart.Drawing
         {
             FontStyle st = FontStyle.Regular;
             if (Bold) st |= FontStyle.Bold;
-            if (Italic) st |= FontStyle.Italic;
-            if (Underline) st |= FontStyle.Underline;
             // The size is always taken in points, whatever Unit the designer stored.
             try { return new System.Drawing.Font(Name, Math.Max(1f, SizeFloat), st, GraphicsUnit.Point); }
             catch (ArgumentException) { return new System.Drawing.Font(FontFamily.GenericSansSerif, Math.Max(1f, SizeFloat), st); }

@@ -194,7 +194,6 @@ namespace Steema.TeeChart.Styles
         }
 
         public double MaxYValue() { return YValues.Maximum; }
-        public double MaxXValue() { return XValues.Maximum; }
 
         // Value <-> pixel mapping on the chart's bottom and left axes, the same the painting uses.
         public int CalcXPosValue(double value) { return chart == null ? 0 : chart.Axes.Bottom.CalcPosValue(value); }
