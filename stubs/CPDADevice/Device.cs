@@ -460,8 +460,9 @@ namespace CPDADevice
 
         /// <summary>
         /// Builds the header and samples of a finished measurement: LF sine of FreqLF, PD pulses
-        /// from two sites on the cable each with its echo from the far end, and for tan delta a
-        /// current leading the voltage by 90 degrees less delta (tan delta 0.004).
+        /// from two sites on the cable each with its echo from the far end, and for tan delta the
+        /// cable's capacitance oscillating with the inductance PDlevel: voltage and current decay
+        /// at (w tan delta + R / L) / 2, tan delta 0.004 and R the device's loss (GetR).
         /// </summary>
         void MakeMeasurement(Job kind, double u, bool store)
         {
@@ -510,11 +511,24 @@ namespace CPDADevice
                 double len, ku;
                 CableOf(out len, out ku);
                 double c = 0.2e-9 * len;                        // 0.2 nF per metre
-                double iAmp = u * 2 * Math.PI * f * c / (h.Dparams.kofUItoV * h.Dparams.kofI);
-                double shift = Math.PI / 2 - Math.Atan(0.004);
+                h.PDlevel = 10f;                                // the inductance, H
+                h.TimeConst = 20f;                              // scales the device's loss (GetR)
+                h.RegLFFreq = 20000;
+                h.NLF = 4000;
+                h.FreqLF = (float)(1 / (2 * Math.PI * Math.Sqrt(h.PDlevel * c)));
+                double w = 2 * Math.PI * h.FreqLF;
+                double a = (w * 0.004 + cpdaControls.GetR(h, h.FreqLF) / h.PDlevel) / 2;
+                double iAmp = u * w * c / (h.Dparams.kofUItoV * h.Dparams.kofI);
+                v = new int[h.NLF];
+                int[] cur = new int[h.NLF];
                 for (int i = 0; i < v.Length; i++)
-                    v[i] = (int)Math.Round(iAmp * Math.Sin(2 * Math.PI * f * i / h.RegLFFreq + shift) + Noise(iAmp * 0.001));
-                tan = Bytes(v);
+                {
+                    double t = (double)i / h.RegLFFreq, e = Math.Exp(-a * t);
+                    v[i] = (int)Math.Round(uCount * e * Math.Cos(w * t) + Noise(uCount * 0.001));
+                    cur[i] = (int)Math.Round(iAmp * e * Math.Sin(w * t) + Noise(iAmp * 0.001));
+                }
+                lf = Bytes(v);
+                tan = Bytes(cur);
             }
 
             int block = cpdaControls.cInd(h.Dparams.nReg);
