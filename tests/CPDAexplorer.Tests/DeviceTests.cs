@@ -119,6 +119,29 @@ namespace CPDAexplorer.Tests
         }
 
         [Fact]
+        public void TanDeltaMeasurement_GivesTheCablesCapacitanceAndTanDelta()
+        {
+            Form2.GetSetup();
+            // 200 m last: the stand-in's cable as the other tests find it.
+            foreach (int len in new[] { 1000, 200 })
+            {
+                cpdaControls.CPDAcabInfo.CLen = len;
+                ProgrammSettings ps = Settings();
+                ps.CurrentSavePath = Path.Combine(fx.Dir, "tan" + len);
+                Assert.Equal(0, Form2.MeasureOnce(ps, 1, true));
+                // Opened and calculated as the main window does (treeView1_AfterSelect, button3_Click_1).
+                cpdaControls.FileHeader h = new cpdaControls.FileHeader();
+                bool newFile = false;
+                Assert.True(PDAnalyse.MeasFromFile(Form2.lastFile, ref h, cpdaControls.TreeHeader_ID, ref newFile));
+                double f = 0, C = 0, tg = 0;
+                Steema.TeeChart.TChart chart = new Steema.TeeChart.TChart();
+                cpdaControls.CalculateTg(ref f, ref C, ref tg, ref chart, h);
+                Assert.InRange(C / (0.2e-9 * len), 0.97, 1.03);
+                Assert.InRange(tg, 0.004 * 0.95, 0.004 * 1.05);
+            }
+        }
+
+        [Fact]
         public void Calibration_FillsTheResult()
         {
             // The stand-in's calibrator is on the cable every other run; the run without it gives error 1.
