@@ -106,19 +106,6 @@ namespace CPDAexplorer.Tests
         }
 
         [Fact]
-        public void TanDeltaMeasurement_IsSavedAsTtm()
-        {
-            Form2.GetSetup();
-            Assert.Equal(0, Form2.MeasureOnce(Settings(), 1, true));
-            Assert.Equal(".ttm", Path.GetExtension(Form2.lastFile));
-            cpdaControls.FileHeader h;
-            int[] data;
-            Assert.True(Form2.ReadMeasFile(Form2.lastFile, out h, out data));
-            Assert.Equal(3, h.typeFile);
-            Assert.Equal(2 * h.NLF, (uint)data.Length);
-        }
-
-        [Fact]
         public void TanDeltaMeasurement_GivesTheCablesCapacitanceAndTanDelta()
         {
             Form2.GetSetup();
@@ -129,6 +116,7 @@ namespace CPDAexplorer.Tests
                 ProgrammSettings ps = Settings();
                 ps.CurrentSavePath = Path.Combine(fx.Dir, "tan" + len);
                 Assert.Equal(0, Form2.MeasureOnce(ps, 1, true));
+                Assert.Equal(".ttm", Path.GetExtension(Form2.lastFile));
                 // Opened and calculated as the main window does (treeView1_AfterSelect, button3_Click_1).
                 cpdaControls.FileHeader h = new cpdaControls.FileHeader();
                 bool newFile = false;
