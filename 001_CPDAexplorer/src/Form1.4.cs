@@ -139,8 +139,8 @@ namespace CPDAexplorer
         }
 
         /// <summary>
-        /// Polls the link and the device's levels each second for the status strip, with the same
-        /// requests as the remote-control window's worker; ends when NeedEndProc is set.
+        /// Polls the link and the device's levels each second for the status strips of this window
+        /// and of the remote-control window; ends when NeedEndProc is set.
         /// </summary>
         private static void StatusLoop()
         {

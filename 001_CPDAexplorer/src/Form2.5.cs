@@ -37,6 +37,7 @@ namespace CPDAexplorer
             saveFileDialogDataCalib.DefaultExt = "cdm";
             saveFileDialogMeasureProgram.Filter = openFileDialogMeasureProgram.Filter = Resources.strMeasureProgram + " (*.prg)|*.prg";
             saveFileDialogMeasureProgram.DefaultExt = "prg";
+            cpdaControls.flagSTOP = false;
             workerStop = false;
             worker = new Thread(WorkerLoop);
             worker.IsBackground = true;

@@ -319,6 +319,45 @@ namespace CPDAexplorer.Tests
         }
 
         [Fact]
+        public void RemoteControlOpenedAgainRegistersAgainAndShowsTheMainWindowsPoll()
+        {
+            CPDADevice.DeviceServer server = new CPDADevice.DeviceServer();
+            server.Start(0);
+            try
+            {
+                WriteSettings(DataInterface.WLAN, server.Port);
+                form = new Form1();
+                form.Show();
+                Select("Base");
+                Assert.True(WaitFor(() => CPDAInterface.DataProcess.LinkConnect, 5000));
+                // A programme run by DeviceTests without its window leaves its end for the next window.
+                typeof(Form2).GetField("informProgStop", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+                // Инструменты > Удаленное управление twice: each time the fast registration fills the
+                // length list, and the battery comes from the main window's poll.
+                for (int i = 0; i < 2; i++)
+                {
+                    bool shown = false;
+                    DateTime end = DateTime.Now.AddSeconds(10);
+                    CPDAInterface.DataProcess.DeviceBatteryLevel = -1;
+                    Answer(() => Call(form, "toolStripButton8_Click", null, null), f =>
+                    {
+                        shown = Get<ComboBox>(f, "comboBoxLenReg").Items.Count == 16 && Get<ToolStripStatusLabel>(f, "toolStripStatusLabel3").Text.StartsWith(Properties.Resources.strDeviceBattery);
+                        if (!shown && DateTime.Now < end) return false;
+                        f.Close();
+                        return true;
+                    });
+                    Assert.True(shown);
+                }
+            }
+            finally
+            {
+                server.Stop();
+                // The closed window's stop stays until a job starts (StartJob); other tests call the jobs directly.
+                CPDAInterface.cpdaControls.flagSTOP = false;
+            }
+        }
+
+        [Fact]
         public void RemoteControlShowsThePDMaximumInPCAsTheMainWindowDoes()
         {
             CPDADevice.DeviceServer server = new CPDADevice.DeviceServer();
