@@ -26,8 +26,8 @@ namespace CPDAexplorer
 
             }
             
-            // count 0 throws DivideByZeroException here; the double overload returns NaN instead.
-            result = sum / count;
+            // count 0 returns NaN here, as the double overload does.
+            result = (double)sum / count;
             return result;
 
 
@@ -44,7 +44,7 @@ namespace CPDAexplorer
 
             }
 
-            result = sum / count;
+            result = (double)sum / count;
             return result;
 
 
