@@ -1845,7 +1845,7 @@ namespace CPDAexplorer
                 newfile = true;
 
                 // Открытие файла
-                try { fs = new FileStream(path, FileMode.Open); }
+                try { fs = new FileStream(path, FileMode.Open, FileAccess.Read); }
                 catch (Exception ex)
                 {
                     MessageBox.Show(Properties.Resources.strErrorOpeningFile + Environment.NewLine +
