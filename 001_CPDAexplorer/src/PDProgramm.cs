@@ -548,6 +548,7 @@ namespace CPDAexplorer
                         temp[i] = AnalyseArray[i + 1];
                 }
                 AnalyseArray = temp;
+                if (temp.Length == 0) AnalyseArray = null;
             }
             else 
             {
