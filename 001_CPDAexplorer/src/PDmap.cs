@@ -98,14 +98,14 @@ namespace CPDAexplorer
             Color q = Color.White;
 
             // Bands use (int) truncation. With maximum 10: count 1 is black, 2 blue, 3 cyan, 4
-            // green, 5 to 6 yellow, 7 to 8 orange, and above 10 red.
+            // green, 5 to 6 yellow, 7 to 8 orange, and above 8 red.
             if ((num > 0) && (num <= (int)(maximum * 0.1))) return Color.Black;
                 else if ((num > (int)(maximum * 0.1)) && (num <= (int)(maximum * 0.2))) return Color.FromArgb(98, 98, 255);
                     else if ((num > (int)(maximum * 0.2)) && (num <= (int)(maximum * 0.3))) return Color.FromArgb(115, 214, 238);
                         else if ((num > (int)(maximum * 0.3)) && (num <= (int)(maximum * 0.4))) return Color.FromArgb(111, 251, 129);
                             else if ((num > (int)(maximum * 0.4)) && (num <= (int)(maximum * 0.6))) return Color.FromArgb(252, 248, 92);
                                 else if ((num > (int)(maximum * 0.6)) && (num <= (int)(maximum * 0.8))) return Color.FromArgb(241, 136, 31);
-                                    else if (num > (int)(maximum * 1.0)) return Color.Red;
+                                    else if (num > (int)(maximum * 0.8)) return Color.Red;
             return q;
         }
 
