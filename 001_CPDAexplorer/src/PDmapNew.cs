@@ -370,11 +370,11 @@ namespace CPDAexplorer
             int i, j, k;
             MyMath m = new MyMath();
             po[][] p = new po[3][];
-            // Each phase buffer holds at most 3072 occupied cells; mi counts entries and must stay
+            // Each phase buffer holds one entry per map cell; mi counts entries and must stay
             // below that.
-            p[0] = new po[3072];
-            p[1] = new po[3072];
-            p[2] = new po[3072];
+            p[0] = new po[wP * hP];
+            p[1] = new po[wP * hP];
+            p[2] = new po[wP * hP];
 
             int[] mi = new int[3];
             // Per-column pulse totals for the shown phases. nxMap equals wP after PDmapInit, so
@@ -623,9 +623,9 @@ namespace CPDAexplorer
                                 y = -1 * m.ArrZoneDownmV[Math.Abs((int)(31 - y))] * PDS.Sens;
                             }
                             break;
-                        // In dB the scale is mirrored: rows from 31 upward use zone 63 - j with a
+                        // In dB the scale is mirrored: rows from 31 upward use zone 62 - j with a
                         // negative sign, and lower rows use zone j.
-                        case 2: y = j; if (y >= 31) y = -1f * m.GetDB(Math.Abs(63 - j)); else y = m.GetDB(Math.Abs(j));
+                        case 2: y = j; if (y >= 31) y = -1f * m.GetDB(Math.Abs(62 - j)); else y = m.GetDB(Math.Abs(j));
                             break;
                     }
                     if ((AFIndexA[i, j].Count > 0) && ((PhaseShow == 0) || (PhaseShow == 1)))
