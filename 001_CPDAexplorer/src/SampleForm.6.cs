@@ -613,7 +613,7 @@ namespace CPDAexplorer
             }
 
 
-            FileStream fStream = new FileStream("table.xls", FileMode.OpenOrCreate);
+            FileStream fStream = new FileStream("table.xls", FileMode.Create);
             XLSD.Save(fStream);
             fStream.Close();
             System.Diagnostics.Process proc;
