@@ -370,9 +370,9 @@ namespace CPDAexplorer
                             }
 
                             // The file is written to the current working directory under a fixed
-                            // name. OpenOrCreate does not truncate the file, so a longer earlier
-                            // file keeps its tail past the new data.
-                            FileStream output = new FileStream("table.xls", FileMode.OpenOrCreate);
+                            // name. Create truncates any earlier file, so nothing remains past the
+                            // new data.
+                            FileStream output = new FileStream("table.xls", FileMode.Create);
                             xls.Save(output);
                             output.Close();
 
