@@ -146,9 +146,9 @@ namespace CPDAInterface
                     }
                 }
             }
-            // The largest magnitude maps to 255, so every pixel value stays inside the 0..255
-            // range Color.FromArgb accepts.
-            double c = 255 / max;
+            // A nonzero largest magnitude maps to 255, so every pixel value stays inside the 0..255
+            // range Color.FromArgb accepts. An all-zero result is drawn black.
+            double c = max > 0 ? 255 / max : 0;
             i = 0;
             for (; i < input.Length; i++)
             {
