@@ -1732,12 +1732,12 @@ namespace CPDAInterface
             // give ln 2 / 0.008 ≈ 86.6 per second.
             if (pos2 > 4)
                 max = -1 * System.Math.Log(res2[4] / res2[0], System.Math.Exp(1)) / ((1 / freq) * 4);
-            else
+            else if (pos2 > 1)
                 max = -1 * System.Math.Log(res2[pos2 - 1] / res2[0], System.Math.Exp(1)) / ((1 / freq) * (pos2 - 1));
             double min = 0;
             if (pos1 > 4)
                 min = -1 * System.Math.Log(res1[4] / res1[0], System.Math.Exp(1)) / ((1 / freq) * 4);
-            else
+            else if (pos1 > 1)
                 min = -1 * System.Math.Log(res1[pos1 - 1] / res1[0], System.Math.Exp(1)) / ((1 / freq) * (pos1 - 1));
 
             return ((max + min) / 2);
