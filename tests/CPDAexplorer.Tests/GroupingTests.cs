@@ -204,10 +204,14 @@ namespace CPDAexplorer.Tests
             {
                 Group(f, 90);
                 Assert.Equal(100, p.AControl[0].Items.Count);
+                // A longer table.xls of an earlier export is replaced, not written over in place.
+                string table = Path.Combine(basePath, "table.xls");
+                File.WriteAllBytes(table, new byte[8 << 20]);
 
                 ExportToTable(() => Call(f, "listViewAverage_MouseClick", f, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
 
-                ISheet sheet = ReadTable(Path.Combine(basePath, "table.xls"));
+                Assert.True(new FileInfo(table).Length < 8 << 20);
+                ISheet sheet = ReadTable(table);
                 Assert.Equal(255, sheet.LastRowNum + 1);
                 // Pulse j of the group: time (ns) in column 3 j, its raw samples in 3 j + 1.
                 int k = p.AControl[0].Items[1].index;
@@ -226,10 +230,13 @@ namespace CPDAexplorer.Tests
                 Group(f, 90);
                 Call(f, "button1_Click_2", f, EventArgs.Empty);
                 Field<TabControl>(f, "tabControl1").SelectedIndex = 3;
+                string table = Path.Combine(basePath, "table.xls");
+                File.WriteAllBytes(table, new byte[1 << 20]);
 
                 ExportToTable(() => Call(f, "button1_Click_1", f, EventArgs.Empty));
 
-                ISheet sheet = ReadTable(Path.Combine(basePath, "table.xls"));
+                Assert.True(new FileInfo(table).Length < 1 << 20);
+                ISheet sheet = ReadTable(table);
                 Assert.Equal("Ph.A Length, m", sheet.GetRow(0).GetCell(0).StringCellValue);
                 Assert.StartsWith("Ph.A Ampl., ", sheet.GetRow(0).GetCell(1).StringCellValue);
                 Assert.Equal(8, sheet.LastRowNum);

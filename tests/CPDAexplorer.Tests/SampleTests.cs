@@ -202,6 +202,26 @@ namespace CPDAexplorer.Tests
                 Assert.Equal(0, al.Series[0].Count);
                 Assert.Equal(3, al.Series[1].Count);
                 Assert.Equal("14000", Field<TextBox>(f, "textBox2").Text);
+
+                // In dB the map draws one point per occupied cell: 3200 cells of phase A, over
+                // a tenth of the 1000 m cable's 1134 columns by 32 zones.
+                PDmapNew map = Field<PDmapNew>(f, "PDM");
+                map.PDmapInit();
+                for (int c = 0; c < 3200; c++) map.AddPulseToMapAL(new MapCoordinats(c / 32, c % 32), 0, new PDcoordinats(0, c));
+                map.DrawMapAL(al, false, 0, 2, PS, false, 0);
+                Assert.Equal(3200, map.pointsA.Count);
+
+                // The phase-angle map in dB puts a positive and a negative pulse of one amplitude
+                // at the same height above and below zero.
+                map.PDmapAFinit();
+                foreach (byte polarity in new byte[] { 0, 1 })
+                {
+                    PDinfo pulse = new PDinfo { PhaseZone = 10, Polarity = polarity, AbsVAmpl = 0.5 };
+                    map.AddPulseToMapAF(map.GetPDcoordAF(pulse), 0, new PDcoordinats(0, polarity));
+                }
+                map.DrawMapAF(Field<Steema.TeeChart.TChart>(f, "tChart1"), false, 1, 2);
+                Assert.Equal(2, map.ApointsAF.Count);
+                Assert.Equal(0, map.ApointsAF.YValues[0] + map.ApointsAF.YValues[1], 6);
             }
         }
 
