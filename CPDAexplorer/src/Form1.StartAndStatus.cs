@@ -11,12 +11,12 @@ namespace CPDAexplorer
 {
 	public partial class Form1 : System.Windows.Forms.Form
 	{
-		private static int merge=0;
-		private static int merge2=0;
-		private static int merge3=0;
-		private static int merge4=0;
-		private static int merge5=0;
-		private static int merge6=0;
+		private static int blink=0;
+		private static int blink2=0;
+		private static int blink3=0;
+		private static int blink4=0;
+		private static int blink5=0;
+		private static int blink6=0;
 
         /// <summary>
         /// Static, so every Form1 instance reads and writes the same settings object.
@@ -109,11 +109,11 @@ namespace CPDAexplorer
             {
                 toolStripStatusLabel1.ForeColor = System.Drawing.Color.Green;
                 toolStripStatusLabel1.Text = Properties.Resources.strDeviceConnected;
-                ShowLevel(toolStripStatusLabel3, CPDAInterface.DataProcess.DeviceBatteryLevel >= 0, CPDAInterface.DataProcess.DeviceBatteryLevel > 50, CPDAInterface.DataProcess.DeviceBatteryLevel > 25, ref merge, Properties.Resources.strDeviceBattery + CPDAInterface.DataProcess.DeviceBatteryLevel + "%");
-                ShowLevel(toolStripStatusLabel4, CPDAInterface.DataProcess.SourceBatteryLevel >= 0, CPDAInterface.DataProcess.SourceBatteryLevel > 50, CPDAInterface.DataProcess.SourceBatteryLevel > 25, ref merge2, "SB=" + CPDAInterface.DataProcess.SourceBatteryLevel + "%");
-                ShowLevel(toolStripStatusLabel5, CPDAInterface.DataProcess.DeviceTempLevel > -128, CPDAInterface.DataProcess.DeviceTempLevel < 40, CPDAInterface.DataProcess.DeviceTempLevel < 60, ref merge3, "DT=" + CPDAInterface.DataProcess.DeviceTempLevel + "C");
-                ShowLevel(toolStripStatusLabel6, CPDAInterface.DataProcess.SourceTempLevel > -128, CPDAInterface.DataProcess.SourceTempLevel < 40, CPDAInterface.DataProcess.SourceTempLevel < 60, ref merge4, "ST=" + CPDAInterface.DataProcess.SourceTempLevel + "C");
-                ShowLevel(toolStripStatusLabel8, CPDAInterface.DataProcess.SourceHumLevel > 0, CPDAInterface.DataProcess.SourceHumLevel < 30, CPDAInterface.DataProcess.SourceHumLevel < 60, ref merge6, "SH=" + CPDAInterface.DataProcess.SourceHumLevel + "%");
+                ShowLevel(toolStripStatusLabel3, CPDAInterface.DataProcess.DeviceBatteryLevel >= 0, CPDAInterface.DataProcess.DeviceBatteryLevel > 50, CPDAInterface.DataProcess.DeviceBatteryLevel > 25, ref blink, Properties.Resources.strDeviceBattery + CPDAInterface.DataProcess.DeviceBatteryLevel + "%");
+                ShowLevel(toolStripStatusLabel4, CPDAInterface.DataProcess.SourceBatteryLevel >= 0, CPDAInterface.DataProcess.SourceBatteryLevel > 50, CPDAInterface.DataProcess.SourceBatteryLevel > 25, ref blink2, "SB=" + CPDAInterface.DataProcess.SourceBatteryLevel + "%");
+                ShowLevel(toolStripStatusLabel5, CPDAInterface.DataProcess.DeviceTempLevel > -128, CPDAInterface.DataProcess.DeviceTempLevel < 40, CPDAInterface.DataProcess.DeviceTempLevel < 60, ref blink3, "DT=" + CPDAInterface.DataProcess.DeviceTempLevel + "C");
+                ShowLevel(toolStripStatusLabel6, CPDAInterface.DataProcess.SourceTempLevel > -128, CPDAInterface.DataProcess.SourceTempLevel < 40, CPDAInterface.DataProcess.SourceTempLevel < 60, ref blink4, "ST=" + CPDAInterface.DataProcess.SourceTempLevel + "C");
+                ShowLevel(toolStripStatusLabel8, CPDAInterface.DataProcess.SourceHumLevel > 0, CPDAInterface.DataProcess.SourceHumLevel < 30, CPDAInterface.DataProcess.SourceHumLevel < 60, ref blink6, "SH=" + CPDAInterface.DataProcess.SourceHumLevel + "%");
                 toolStripStatusLabel7.Visible = CPDAInterface.DataProcess.LinkConnect2;
                 toolStripStatusLabel7.Text = Properties.Resources.strHVConnected;
             }

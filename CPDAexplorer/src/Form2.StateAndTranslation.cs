@@ -31,7 +31,7 @@ namespace CPDAexplorer
         /// Static, so these values are shared by every Form2 instance and survive closing and
         /// reopening the window.
         /// </summary>
-        private static int merge = 0, merge2 = 0, merge3 = 0, merge4 = 0, merge5 = 0, merge6 = 0, merge7 = 0;
+        private static int blink = 0, blink2 = 0, blink3 = 0, blink4 = 0, blink5 = 0, blink6 = 0, blink7 = 0;
         private static bool dataLoaded = false, dataUploaded = false, cyclework = false, TestEnd = false, CheckRemoveCalibrator = false, CalibrationEnd = false;
         private static bool OldLinkConnect = false, infocalibOK = false, infomeasureEnd = false;
         private static int[] resulttest = new int[] { 2, 2, 2, 2, 2, 2, 2, 2, 2 };
@@ -39,7 +39,7 @@ namespace CPDAexplorer
         private static double PDKofForThreshold = 20;
         private static byte NewVersion = 5;
 
-        private static bool informProgOK = false, StartMeasureMerge = false, localChange = false, ShowPeriod = false, informProgStop = false;
+        private static bool informProgOK = false, StartMeasureBlink = false, localChange = false, ShowPeriod = false, informProgStop = false;
         private static bool inforegOK = false, inforegStop = false;
         private static bool infocalibHVOk = false;
 

@@ -81,19 +81,19 @@ namespace CPDAexplorer
                     if (DataProcess.DeviceBatteryLevel >= 0) // уровень батареии корпуса
                     {
                         toolStripStatusLabel3.Visible = true;
-                        // Low-level blink driven by merge, which advances once per tick: ticks 1–4
+                        // Low-level blink, driven by the counter blink, which advances once per tick: ticks 1–4
                         // show red text on white, ticks 5–9 white text on red, and on tick 10
-                        // merge returns to 0 and the colours from tick 9 stay. So one blink cycle
-                        // spans ten ticks. The same scheme is used with merge2, merge3, merge4,
-                        // merge6 and merge7 below.
+                        // blink returns to 0 and the colours from tick 9 stay. So one blink cycle
+                        // spans ten ticks. The same scheme is used with blink2, blink3, blink4,
+                        // blink6 and blink7 below.
                         if (DataProcess.DeviceBatteryLevel > 50) { toolStripStatusLabel3.BackColor = Color.Green; toolStripStatusLabel3.ForeColor = Color.White; }
                         else if (DataProcess.DeviceBatteryLevel > 25) { toolStripStatusLabel3.BackColor = Color.Yellow; toolStripStatusLabel3.ForeColor = Color.Black; }
-                        else { merge++; if (merge < 5) { toolStripStatusLabel3.BackColor = Color.White; toolStripStatusLabel3.ForeColor = Color.Red; } else if (merge < 10) { toolStripStatusLabel3.BackColor = Color.Red; toolStripStatusLabel3.ForeColor = Color.White; } else merge = 0; }
+                        else { blink++; if (blink < 5) { toolStripStatusLabel3.BackColor = Color.White; toolStripStatusLabel3.ForeColor = Color.Red; } else if (blink < 10) { toolStripStatusLabel3.BackColor = Color.Red; toolStripStatusLabel3.ForeColor = Color.White; } else blink = 0; }
                         toolStripStatusLabel3.Text = Resources.strDeviceBattery + DataProcess.DeviceBatteryLevel + "%";
                     }
                     else toolStripStatusLabel3.Visible = false;
 
-                    if (DataProcess.SourceBatteryLevel >= 0) { toolStripStatusLabel4.Visible = true; if (DataProcess.SourceBatteryLevel > 50) { toolStripStatusLabel4.BackColor = Color.Green; toolStripStatusLabel4.ForeColor = Color.White; } else if (DataProcess.SourceBatteryLevel > 25) { toolStripStatusLabel4.BackColor = Color.Yellow; toolStripStatusLabel4.ForeColor = Color.Black; } else { merge2++; if (merge2 < 5) { toolStripStatusLabel4.BackColor = Color.White; toolStripStatusLabel4.ForeColor = Color.Red; } else if (merge2 < 10) { toolStripStatusLabel4.BackColor = Color.Red; toolStripStatusLabel4.ForeColor = Color.White; } else merge2 = 0; } toolStripStatusLabel4.Text = "SB=" + DataProcess.SourceBatteryLevel + "%"; }
+                    if (DataProcess.SourceBatteryLevel >= 0) { toolStripStatusLabel4.Visible = true; if (DataProcess.SourceBatteryLevel > 50) { toolStripStatusLabel4.BackColor = Color.Green; toolStripStatusLabel4.ForeColor = Color.White; } else if (DataProcess.SourceBatteryLevel > 25) { toolStripStatusLabel4.BackColor = Color.Yellow; toolStripStatusLabel4.ForeColor = Color.Black; } else { blink2++; if (blink2 < 5) { toolStripStatusLabel4.BackColor = Color.White; toolStripStatusLabel4.ForeColor = Color.Red; } else if (blink2 < 10) { toolStripStatusLabel4.BackColor = Color.Red; toolStripStatusLabel4.ForeColor = Color.White; } else blink2 = 0; } toolStripStatusLabel4.Text = "SB=" + DataProcess.SourceBatteryLevel + "%"; }
                     else toolStripStatusLabel4.Visible = false;
 
                     // A temperature of -128 or lower means no reading and hides the label. Below
@@ -103,22 +103,22 @@ namespace CPDAexplorer
                         toolStripStatusLabel5.Visible = true;
                         if (DataProcess.DeviceTempLevel < 40) { toolStripStatusLabel5.BackColor = Color.Green; toolStripStatusLabel5.ForeColor = Color.White; }
                         else if (DataProcess.DeviceTempLevel < 60) { toolStripStatusLabel5.BackColor = Color.Yellow; toolStripStatusLabel5.ForeColor = Color.Black; }
-                        else { merge3++; if (merge3 < 5) { toolStripStatusLabel5.BackColor = Color.White; toolStripStatusLabel5.ForeColor = Color.Red; } else if (merge3 < 10) { toolStripStatusLabel5.BackColor = Color.Red; toolStripStatusLabel5.ForeColor = Color.White; } else merge3 = 0; }
+                        else { blink3++; if (blink3 < 5) { toolStripStatusLabel5.BackColor = Color.White; toolStripStatusLabel5.ForeColor = Color.Red; } else if (blink3 < 10) { toolStripStatusLabel5.BackColor = Color.Red; toolStripStatusLabel5.ForeColor = Color.White; } else blink3 = 0; }
                         toolStripStatusLabel5.Text = "DT=" + DataProcess.DeviceTempLevel + "C";
                     }
                     else toolStripStatusLabel5.Visible = false;
 
-                    if (DataProcess.SourceTempLevel > -128) { toolStripStatusLabel6.Visible = true; if (DataProcess.SourceTempLevel < 40) { toolStripStatusLabel6.BackColor = Color.Green; toolStripStatusLabel6.ForeColor = Color.White; } else if (DataProcess.SourceTempLevel < 60) { toolStripStatusLabel6.BackColor = Color.Yellow; toolStripStatusLabel6.ForeColor = Color.Black; } else { merge4++; if (merge4 < 5) { toolStripStatusLabel6.BackColor = Color.White; toolStripStatusLabel6.ForeColor = Color.Red; } else if (merge4 < 10) { toolStripStatusLabel6.BackColor = Color.Red; toolStripStatusLabel6.ForeColor = Color.White; } else merge4 = 0; } toolStripStatusLabel6.Text = "ST=" + DataProcess.SourceTempLevel + "C"; }
+                    if (DataProcess.SourceTempLevel > -128) { toolStripStatusLabel6.Visible = true; if (DataProcess.SourceTempLevel < 40) { toolStripStatusLabel6.BackColor = Color.Green; toolStripStatusLabel6.ForeColor = Color.White; } else if (DataProcess.SourceTempLevel < 60) { toolStripStatusLabel6.BackColor = Color.Yellow; toolStripStatusLabel6.ForeColor = Color.Black; } else { blink4++; if (blink4 < 5) { toolStripStatusLabel6.BackColor = Color.White; toolStripStatusLabel6.ForeColor = Color.Red; } else if (blink4 < 10) { toolStripStatusLabel6.BackColor = Color.Red; toolStripStatusLabel6.ForeColor = Color.White; } else blink4 = 0; } toolStripStatusLabel6.Text = "ST=" + DataProcess.SourceTempLevel + "C"; }
                     else toolStripStatusLabel6.Visible = false;
 
                     // Humidity of 0 or less hides the label. Below 30 is green, below 60 yellow,
                     // 60 and above blinks.
-                    if (DataProcess.SourceHumLevel > 0) { toolStripStatusLabel8.Visible = true; if (DataProcess.SourceHumLevel < 30) { toolStripStatusLabel8.BackColor = Color.Green; toolStripStatusLabel8.ForeColor = Color.White; } else if (DataProcess.SourceHumLevel < 60) { toolStripStatusLabel8.BackColor = Color.Yellow; toolStripStatusLabel8.ForeColor = Color.Black; } else { merge6++; if (merge6 < 5) { toolStripStatusLabel8.BackColor = Color.White; toolStripStatusLabel8.ForeColor = Color.Red; } else if (merge6 < 10) { toolStripStatusLabel8.BackColor = Color.Red; toolStripStatusLabel8.ForeColor = Color.White; } else merge6 = 0; } toolStripStatusLabel8.Text = "SH=" + DataProcess.SourceHumLevel + "%"; }
+                    if (DataProcess.SourceHumLevel > 0) { toolStripStatusLabel8.Visible = true; if (DataProcess.SourceHumLevel < 30) { toolStripStatusLabel8.BackColor = Color.Green; toolStripStatusLabel8.ForeColor = Color.White; } else if (DataProcess.SourceHumLevel < 60) { toolStripStatusLabel8.BackColor = Color.Yellow; toolStripStatusLabel8.ForeColor = Color.Black; } else { blink6++; if (blink6 < 5) { toolStripStatusLabel8.BackColor = Color.White; toolStripStatusLabel8.ForeColor = Color.Red; } else if (blink6 < 10) { toolStripStatusLabel8.BackColor = Color.Red; toolStripStatusLabel8.ForeColor = Color.White; } else blink6 = 0; } toolStripStatusLabel8.Text = "SH=" + DataProcess.SourceHumLevel + "%"; }
                     else toolStripStatusLabel8.Visible = false;
 
                     // Only the value 1 counts as normal. Any other non-negative value is shown as
                     // overheating, and a negative value hides the label.
-                    if (DataProcess.SourceOverHeat >= 0) { toolStripStatusLabel9.Visible = true; if (DataProcess.SourceOverHeat == 1) { toolStripStatusLabel9.Text = "ИСТОЧНИК В НОРМЕ"; toolStripStatusLabel9.BackColor = Color.Green; toolStripStatusLabel9.ForeColor = Color.White; } else { toolStripStatusLabel9.Text = "ПЕРЕГРЕВ ИСТОЧНИКА!"; merge7++; if (merge7 < 5) { toolStripStatusLabel9.BackColor = Color.White; toolStripStatusLabel9.ForeColor = Color.Red; } else if (merge7 < 10) { toolStripStatusLabel9.BackColor = Color.Red; toolStripStatusLabel9.ForeColor = Color.White; } else merge7 = 0; } }
+                    if (DataProcess.SourceOverHeat >= 0) { toolStripStatusLabel9.Visible = true; if (DataProcess.SourceOverHeat == 1) { toolStripStatusLabel9.Text = "ИСТОЧНИК В НОРМЕ"; toolStripStatusLabel9.BackColor = Color.Green; toolStripStatusLabel9.ForeColor = Color.White; } else { toolStripStatusLabel9.Text = "ПЕРЕГРЕВ ИСТОЧНИКА!"; blink7++; if (blink7 < 5) { toolStripStatusLabel9.BackColor = Color.White; toolStripStatusLabel9.ForeColor = Color.Red; } else if (blink7 < 10) { toolStripStatusLabel9.BackColor = Color.Red; toolStripStatusLabel9.ForeColor = Color.White; } else blink7 = 0; } }
                     else toolStripStatusLabel9.Visible = false;
 
 
@@ -452,8 +452,8 @@ namespace CPDAexplorer
                         button7_Click(null, null);
                 }
 
-                if (StartMeasureMerge)
-                    lSourceOnMerge();
+                if (StartMeasureBlink)
+                    lSourceOnBlink();
 
                 if (DataProcess.GetCommand(4) || DataProcess.GetCommand(5) || DataProcess.GetCommand(9))
                 {
