@@ -788,7 +788,7 @@ namespace CPDAexplorer
             resources.GetString("comboBoxGainCalib.Items5"),
             resources.GetString("comboBoxGainCalib.Items6")});
             comboBoxGainCalib.Name = "comboBoxGainCalib";
-            comboBoxGainCalib.SelectedIndexChanged += new System.EventHandler(comboBox1_SelectedIndexChanged);
+            comboBoxGainCalib.SelectedIndexChanged += new System.EventHandler(comboBoxGain_SelectedIndexChanged);
             // 
             // textBox19
             // 
@@ -1519,7 +1519,7 @@ namespace CPDAexplorer
             resources.ApplyResources(buttoncalib, "buttoncalib");
             buttoncalib.Name = "buttoncalib";
             buttoncalib.UseVisualStyleBackColor = true;
-            buttoncalib.Click += new System.EventHandler(button4_Click_1);
+            buttoncalib.Click += new System.EventHandler(buttoncalib_Click);
             // 
             // button34
             // 
@@ -1534,7 +1534,7 @@ namespace CPDAexplorer
             resources.ApplyResources(buttonstart, "buttonstart");
             buttonstart.Name = "buttonstart";
             buttonstart.UseVisualStyleBackColor = false;
-            buttonstart.Click += new System.EventHandler(button31_Click_1);
+            buttonstart.Click += new System.EventHandler(buttonstart_Click);
             // 
             // buttonstop
             // 
@@ -1542,7 +1542,7 @@ namespace CPDAexplorer
             resources.ApplyResources(buttonstop, "buttonstop");
             buttonstop.Name = "buttonstop";
             buttonstop.UseVisualStyleBackColor = false;
-            buttonstop.Click += new System.EventHandler(button17_Click);
+            buttonstop.Click += new System.EventHandler(buttonstop_Click);
             // 
             // button18
             // 
@@ -1563,14 +1563,14 @@ namespace CPDAexplorer
             resources.ApplyResources(buttonadd, "buttonadd");
             buttonadd.Name = "buttonadd";
             buttonadd.UseVisualStyleBackColor = true;
-            buttonadd.Click += new System.EventHandler(button25_Click);
+            buttonadd.Click += new System.EventHandler(buttonadd_Click);
             // 
             // buttontable
             // 
             resources.ApplyResources(buttontable, "buttontable");
             buttontable.Name = "buttontable";
             buttontable.UseVisualStyleBackColor = true;
-            buttontable.Click += new System.EventHandler(button30_Click);
+            buttontable.Click += new System.EventHandler(buttontable_Click);
             // 
             // label1
             // 
@@ -1805,7 +1805,7 @@ namespace CPDAexplorer
             resources.GetString("comboBoxGainOneRead.Items5"),
             resources.GetString("comboBoxGainOneRead.Items6")});
             comboBoxGainOneRead.Name = "comboBoxGainOneRead";
-            comboBoxGainOneRead.SelectedIndexChanged += new System.EventHandler(comboBox1_SelectedIndexChanged);
+            comboBoxGainOneRead.SelectedIndexChanged += new System.EventHandler(comboBoxGain_SelectedIndexChanged);
             // 
             // label47
             // 
@@ -2041,7 +2041,7 @@ namespace CPDAexplorer
             button9_.ImageKey = Properties.Resources.IncorrectParameter;
             button9_.Name = "button9_";
             button9_.UseVisualStyleBackColor = true;
-            button9_.Click += new System.EventHandler(button9_Click);
+            button9_.Click += new System.EventHandler(button9__Click);
             // 
             // button8
             // 
@@ -2061,7 +2061,7 @@ namespace CPDAexplorer
             button7_.Name = "button7_";
             button7_.Tag = "PD";
             button7_.UseVisualStyleBackColor = false;
-            button7_.Click += new System.EventHandler(button7_Click);
+            button7_.Click += new System.EventHandler(button7__Click);
             // 
             // groupBox31
             // 
@@ -2273,7 +2273,7 @@ namespace CPDAexplorer
             resources.GetString("comboBoxGainPr.Items5"),
             resources.GetString("comboBoxGainPr.Items6")});
             comboBoxGainPr.Name = "comboBoxGainPr";
-            comboBoxGainPr.SelectedIndexChanged += new System.EventHandler(comboBox1_SelectedIndexChanged);
+            comboBoxGainPr.SelectedIndexChanged += new System.EventHandler(comboBoxGain_SelectedIndexChanged);
             // 
             // groupBox10
             // 
@@ -2595,7 +2595,7 @@ namespace CPDAexplorer
             resources.GetString("comboBoxGainRefl.Items5"),
             resources.GetString("comboBoxGainRefl.Items6")});
             comboBoxGainRefl.Name = "comboBoxGainRefl";
-            comboBoxGainRefl.SelectedIndexChanged += new System.EventHandler(comboBox1_SelectedIndexChanged);
+            comboBoxGainRefl.SelectedIndexChanged += new System.EventHandler(comboBoxGain_SelectedIndexChanged);
             // 
             // comboBoxPoverka
             // 

@@ -27,7 +27,7 @@ namespace CPDAexplorer
             cyclework = false;
             ShowInfo();
             showDParams();
-            Elements1(true); Elements2(DataProcess.LinkConnect); Elements3(true);
+            EnableCalibrationControls(true); EnableMeasurementControls(DataProcess.LinkConnect); EnableFastRegControls(true);
             lSourceOff();
             rbPD_Click(rbPD.Checked ? rbPD : rbTg.Checked ? rbTg : rBVLF.Checked ? rBVLF : rbTest, null);
             trackBar2.Value = regLevel;
@@ -223,7 +223,7 @@ namespace CPDAexplorer
         {
             if (StartJob(RunCalibrationJob))
             {
-                Elements1(false);
+                EnableCalibrationControls(false);
                 toolStripStatusLabel2.ForeColor = Color.Black;
                 toolStripStatusLabel2.Text = Resources.strRunCalibration;
             }
@@ -447,7 +447,7 @@ namespace CPDAexplorer
         }
 
         // Shared by the four gain combos: DimSett.gain, the others follow.
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxGain_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (localChange) return;
             int i = ((ComboBox)sender).SelectedIndex;
@@ -539,7 +539,7 @@ namespace CPDAexplorer
         }
 
         // HV source calibration: enter.
-        private void button31_Click_1(object sender, EventArgs e)
+        private void buttonstart_Click(object sender, EventArgs e)
         {
             if (StartJob(() => { if (cpdaControls.EnterHVcalib()) { avgIndex = 0; sumavgHV = 0; sumavgADC = 0; hvCalibMode = true; } }))
             {
@@ -549,7 +549,7 @@ namespace CPDAexplorer
         }
 
         // HV source calibration: exit.
-        private void button17_Click(object sender, EventArgs e)
+        private void buttonstop_Click(object sender, EventArgs e)
         {
             hvCalibMode = false;
             if (!StartJob(() => { cpdaControls.ExitFromHVC(); lock (_lock) endHVcalib = true; }))
@@ -576,7 +576,7 @@ namespace CPDAexplorer
         }
 
         // Adds a row: DAC voltage and the averaged HV reading (the ADC voltage kept in its Tag).
-        private void button25_Click(object sender, EventArgs e)
+        private void buttonadd_Click(object sender, EventArgs e)
         {
             if (listView2.Items.Count >= 75) return;
             ListViewItem it = new ListViewItem(new string[] { (listView2.Items.Count + 1).ToString(), cpdaControls.AD.DACvoltage.ToString("0.0000"), avgHV.ToString() });
@@ -585,7 +585,7 @@ namespace CPDAexplorer
         }
 
         // Writes the table to the device; the worker reads it back and shows it.
-        private void button30_Click(object sender, EventArgs e)
+        private void buttontable_Click(object sender, EventArgs e)
         {
             HVCinfo h = HVC;
             if (h.dac == null) h.dac = new float[75];
@@ -632,7 +632,7 @@ namespace CPDAexplorer
         }
 
         // koef_k and koef_b of the HV source: least squares of the averaged output over the ADC voltage of the rows.
-        private void button4_Click_1(object sender, EventArgs e)
+        private void buttoncalib_Click(object sender, EventArgs e)
         {
             int n = 0;
             double sx = 0, sy = 0, sxx = 0, sxy = 0;
@@ -703,7 +703,7 @@ namespace CPDAexplorer
         }
 
         // Start: sends the settings, runs the measurement, downloads and saves it.
-        private void button7_Click(object sender, EventArgs e)
+        private void button7__Click(object sender, EventArgs e)
         {
             if (!CollectCable() || !CollectDP()) { cyclework = false; return; }
             int t = MeasType();
@@ -719,7 +719,7 @@ namespace CPDAexplorer
                 return;
             }
             cyclework = checkBox5.Checked;
-            Elements2(false);
+            EnableMeasurementControls(false);
             toolStripStatusLabel2.ForeColor = Color.Black;
             toolStripStatusLabel2.Text = Resources.strMeasStarted;
         }
@@ -743,7 +743,7 @@ namespace CPDAexplorer
         }
 
         // Save the last measurement under another name.
-        private void button9_Click(object sender, EventArgs e)
+        private void button9__Click(object sender, EventArgs e)
         {
             if (PDHeader.exist == 0 && PDHeader.NLF == 0)
             {
@@ -946,8 +946,7 @@ namespace CPDAexplorer
             if (MessageBox.Show(Resources.strDelJob + "?", Resources.strConfirmDelete, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
             EnsureProg();
             Programm p = cpdaControls.CPDAsetup.Prog;
-            int i = listViewProg.SelectedIndices[0];
-            for (int k = i; k < p.nSteps - 1; k++)
+            for (int k = listViewProg.SelectedIndices[0]; k < p.nSteps - 1; k++)
             {
                 p.Hvol[k] = p.Hvol[k + 1]; p.Uo[k] = p.Uo[k + 1]; p.typeUo[k] = p.typeUo[k + 1];
                 p.n[k] = p.n[k + 1]; p.pCL[k] = p.pCL[k + 1]; p.type[k] = p.type[k + 1];
@@ -997,7 +996,7 @@ namespace CPDAexplorer
             }
             if (!CollectCable() || !CollectDP()) return;
             if (!StartJob(() => { if (cpdaControls.SetSetup()) RunProgramme(PS); else lock (_lock) { dimCode = 2; informProgStop = true; } })) return;
-            Elements2(false);
+            EnableMeasurementControls(false);
             foreach (ListViewItem it in listViewProg.Items) it.BackColor = listViewProg.BackColor;
             ListBoxItemsAdd(Resources.strRunProgramm + " [" + DateTime.Now.ToString() + "]");
             toolStripStatusLabel2.ForeColor = Color.Black;
@@ -1028,7 +1027,7 @@ namespace CPDAexplorer
             regLevel = trackBar2.Value;
             regStop = false;
             regMode = true;
-            Elements3(false);
+            EnableFastRegControls(false);
             toolStripStatusLabel2.ForeColor = Color.Black;
             toolStripStatusLabel2.Text = Resources.strRegRun;
         }

@@ -39,7 +39,7 @@ namespace CPDAexplorer
                 label53.Text = "Предыдущий ответ " + DataProcess.NoCheckCmd;
 
 
-                if (CPDAESetup.deviceType == 3)
+                if (CPDAESetup.deviceType == D_PDDetector)
                 {
                     toolStripStatusLabel7.Visible = true;
                     if (DataProcess.LinkConnect2)
@@ -123,9 +123,9 @@ namespace CPDAexplorer
 
 
                     panel1.Enabled = true;
-                    // Elements2 is enabled only on the first tick of a connection, so later ticks
+                    // EnableMeasurementControls(true) runs only on the first tick of a connection, so later ticks
                     // do not re-enable controls that other code has disabled.
-                    if (firstconnection) { Elements2(true); firstconnection = false; }
+                    if (firstconnection) { EnableMeasurementControls(true); firstconnection = false; }
 
                     panel3.Enabled = true;
          
@@ -145,17 +145,17 @@ namespace CPDAexplorer
                     {
                         panel1.Enabled = false;
                         panel3.Enabled = false;
-                        Elements1(true); Elements3(true);
+                        EnableCalibrationControls(true); EnableFastRegControls(true);
 
-                        Elements2(false);
+                        EnableMeasurementControls(false);
                         lSourceOff();
                         
                         if (!firstconnection)
                         {
                             firstconnection = true;
-                            // Setting deviceType to 255 makes the deviceType == 3 branch above
+                            // Setting deviceType to 255 makes the deviceType == D_PDDetector branch above
                             // hide toolStripStatusLabel7 from the next tick on. firstconnection
-                            // goes back to true so that the next connection enables Elements2
+                            // goes back to true so that the next connection calls EnableMeasurementControls(true)
                             // again.
                             CPDAESetup.deviceType = 255;
                             ShowInfo();
@@ -224,7 +224,7 @@ namespace CPDAexplorer
 
                 if (inforegStop)
                 {
-                    Elements3(true);
+                    EnableFastRegControls(true);
                     toolStripStatusLabel2.ForeColor = Color.Blue; toolStripStatusLabel2.Text = Resources.strRegStoped;
                     inforegStop = false;
                 }
@@ -271,7 +271,7 @@ namespace CPDAexplorer
                 if (infocalibOK)
                 {
                     infocalibOK = false;
-                    Elements1(true);
+                    EnableCalibrationControls(true);
 
                     if (CResult.sucsess == 0)
                     {
@@ -409,7 +409,7 @@ namespace CPDAexplorer
                         System.Threading.Thread.Sleep(2000);
                     lSourceOff();
 
-                    Elements2(true);
+                    EnableMeasurementControls(true);
                     if (dimCode == 0)
                     {
                         toolStripStatusLabel2.ForeColor = Color.Blue;
@@ -447,9 +447,9 @@ namespace CPDAexplorer
                         }
                     }
                     // In cycle mode, finishing a measurement immediately starts the next one
-                    // through button7_Click.
+                    // through button7__Click.
                     if (cyclework)
-                        button7_Click(null, null);
+                        button7__Click(null, null);
                 }
 
                 if (StartMeasureBlink)
@@ -469,7 +469,7 @@ namespace CPDAexplorer
                     labelChv.Text = "U = " + (int)(Math.Round(chv / 50) * 50) + " " + Resources.Ed_izm_V;
                  
 
-                    if (CPDAESetup.deviceType == 3)
+                    if (CPDAESetup.deviceType == D_PDDetector)
                     {
                         if (DataProcess.LinkConnect2)
                         {
@@ -619,7 +619,7 @@ namespace CPDAexplorer
                     labelPercent.Visible = false;
 
 
-                    Elements2(true);
+                    EnableMeasurementControls(true);
                     listViewProg.Items[(int)numPr].BackColor = listViewProg.BackColor;
                     numPr = 0;
                     if (dimCode == 1) ListBoxItemsAdd(Resources.strMeasEndedLineNotCharge_ + "[" + DateTime.Now.ToString() + "]");
