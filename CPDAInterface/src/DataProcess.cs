@@ -73,7 +73,7 @@ namespace CPDAInterface
         static readonly byte[] rxBuff = new byte[BuffSize];
         static CPDATcpClient tcp;
         static bool usbOpen;
-        static bool openUSB;
+        static bool openedWithUSB;
         static IPEndPoint openEP;
         static bool reopened;
         static byte seq;
@@ -225,14 +225,14 @@ namespace CPDAInterface
         {
             IPEndPoint ep = EndPoint;
             bool usb = UseUSB;
-            if (dropLink || usb != openUSB || (!usb && !Equals(ep, openEP)))
+            if (dropLink || usb != openedWithUSB || (!usb && !Equals(ep, openEP)))
             {
                 dropLink = false;
                 Close();
             }
             if (usb ? usbOpen : tcp != null)
                 return true;
-            openUSB = usb;
+            openedWithUSB = usb;
             openEP = ep;
             if (usb)
             {

@@ -128,13 +128,13 @@ namespace CPDAexplorer
         /// <summary>
         /// Green while good, yellow while fair, else blinking red over ten ticks; hidden with no reading.
         /// </summary>
-        private static void ShowLevel(ToolStripStatusLabel label, bool present, bool good, bool fair, ref int blink, string text)
+        private static void ShowLevel(ToolStripStatusLabel label, bool present, bool good, bool fair, ref int blinkCount, string text)
         {
             label.Visible = present;
             if (!present) return;
             if (good) { label.BackColor = System.Drawing.Color.Green; label.ForeColor = System.Drawing.Color.White; }
             else if (fair) { label.BackColor = System.Drawing.Color.Yellow; label.ForeColor = System.Drawing.Color.Black; }
-            else { blink++; if (blink < 5) { label.BackColor = System.Drawing.Color.White; label.ForeColor = System.Drawing.Color.Red; } else if (blink < 10) { label.BackColor = System.Drawing.Color.Red; label.ForeColor = System.Drawing.Color.White; } else blink = 0; }
+            else { blinkCount++; if (blinkCount < 5) { label.BackColor = System.Drawing.Color.White; label.ForeColor = System.Drawing.Color.Red; } else if (blinkCount < 10) { label.BackColor = System.Drawing.Color.Red; label.ForeColor = System.Drawing.Color.White; } else blinkCount = 0; }
             label.Text = text;
         }
 

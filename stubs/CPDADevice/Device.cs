@@ -26,10 +26,10 @@ namespace CPDADevice
     /// </summary>
     class Device
     {
-        const ushort NoData = 0x1001;
-        const ushort Refused = 0x1002;
+        const ushort NoData = DataProcess.NoData;
+        const ushort Refused = DataProcess.Refused;
         const int Chunk = 1024;          // payload bytes per reply of a chunked read
-        const double C0 = 2.99792458e8;
+        const double C0 = cpdaControls.US_LightSpeedMPerS;
 
         enum Job { None, Calib, Test, SmallReg, PD, Tan, VTest }
 

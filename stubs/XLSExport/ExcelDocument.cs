@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using NPOI.HSSF.UserModel;
+using NPOI.SS;
 using NPOI.SS.UserModel;
 
 namespace XLSExport
@@ -50,7 +51,7 @@ namespace XLSExport
             ISheet sheet = wb.CreateSheet("Sheet1");
             // Column width is counted in 1/256 of a character; a character of the default font is about 7 pixels.
             // An .xls sheet holds 256 columns and 65536 rows; cells and widths past them are left out.
-            foreach (KeyValuePair<int, int> w in widths) if (w.Key <= 255) sheet.SetColumnWidth(w.Key, Math.Min(255 * 256, w.Value * 256 / 7));
+            foreach (KeyValuePair<int, int> w in widths) if (w.Key <= SpreadsheetVersion.EXCEL97.LastColumnIndex) sheet.SetColumnWidth(w.Key, Math.Min(255 * 256, w.Value * 256 / 7));
 
             ICellStyle center = wb.CreateCellStyle();
             center.Alignment = HorizontalAlignment.Center;
@@ -61,7 +62,7 @@ namespace XLSExport
             foreach (KeyValuePair<long, XlsCell> kv in cells)
             {
                 int r = (int)(kv.Key >> 32), c = (int)(uint)kv.Key;
-                if (c > 255 || r > 65535) continue;
+                if (c > SpreadsheetVersion.EXCEL97.LastColumnIndex || r > SpreadsheetVersion.EXCEL97.LastRowIndex) continue;
                 IRow row = sheet.GetRow(r) ?? sheet.CreateRow(r);
                 ICell cell = row.CreateCell(c);
                 object v = kv.Value.Value;
