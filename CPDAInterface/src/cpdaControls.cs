@@ -602,7 +602,7 @@ namespace CPDAInterface
 
                     for (ind = 0; ind < len; ind++)
                     {
-                        data[Shift2] = ((byte[])DataProcess.RBuff)[ind + 10];
+                        data[Shift2] = DataProcess.RBuff[ind + 10];
                         Shift2++;
                         // percent and percentName feed a progress display and are reset at the
                         // start of every transfer.
@@ -645,7 +645,7 @@ namespace CPDAInterface
 
                     for (ind = 0; ind < len; ind++)
                     {
-                        data[Shift2] = ((byte[])DataProcess.RBuff)[ind + 10];
+                        data[Shift2] = DataProcess.RBuff[ind + 10];
                         Shift2++;
                         percent = (byte)((Shift2 * 100) / allD);
                     }
@@ -684,7 +684,7 @@ namespace CPDAInterface
 
                     for (ind = 0; ind < len; ind++)
                     {
-                        data[Shift2] = ((byte[])DataProcess.RBuff)[ind + 10];
+                        data[Shift2] = DataProcess.RBuff[ind + 10];
                         Shift2++;
                         percent = (byte)((Shift2 * 100) / allD);
                     }
@@ -724,7 +724,7 @@ namespace CPDAInterface
 
                     for (ind = 0; ind < len; ind++)
                     {
-                        data[Shift2] = ((byte[])DataProcess.RBuff)[10 + ind];
+                        data[Shift2] = DataProcess.RBuff[10 + ind];
                         Shift2++;
                         percent = (byte)((Shift2 * 100) / allD);
                     }
@@ -755,7 +755,7 @@ namespace CPDAInterface
 
                 for (ind = 0; ind < Marshal.SizeOf(AD); ind++)
                 {
-                    data[ind] = ((byte[])DataProcess.RBuff)[ind + 10];
+                    data[ind] = DataProcess.RBuff[ind + 10];
                 }
                 GCHandle hunk = GCHandle.Alloc(data, GCHandleType.Pinned);
                 AD = (AnalogData)Marshal.PtrToStructure(hunk.AddrOfPinnedObject(), typeof(AnalogData));
@@ -782,7 +782,7 @@ namespace CPDAInterface
 
                     for (ind = 0; ind < len; ind++)
                     {
-                        data[Shift2] = ((byte[])DataProcess.RBuff)[ind + 10];
+                        data[Shift2] = DataProcess.RBuff[ind + 10];
                         Shift2++;
                         percent = (byte)((Shift2 * 100) / allD);
                     }
@@ -843,7 +843,7 @@ namespace CPDAInterface
         {
             if (DataProcess.SendCommand(0x3006, 0, 0, 0, null, true))
             {
-                return ((byte[])DataProcess.RBuff)[10];
+                return DataProcess.RBuff[10];
             }
             return 2;
         }
@@ -852,7 +852,7 @@ namespace CPDAInterface
         {
             if (DataProcess.SendCommand(0x3027, 0, 0, 0, null, true))
             {
-                return ((byte[])DataProcess.RBuff)[10];
+                return DataProcess.RBuff[10];
             }
             return 2;
         }
@@ -868,11 +868,11 @@ namespace CPDAInterface
             {
                 // The levels come from header bytes 10 down to 7 of the reply, read as signed
                 // values.
-                DataProcess.DeviceBatteryLevel = (sbyte)((byte[])DataProcess.RBuff)[10];
-                DataProcess.SourceBatteryLevel = (sbyte)((byte[])DataProcess.RBuff)[9];
+                DataProcess.DeviceBatteryLevel = (sbyte)DataProcess.RBuff[10];
+                DataProcess.SourceBatteryLevel = (sbyte)DataProcess.RBuff[9];
 
-                DataProcess.DeviceTempLevel = (sbyte)((byte[])DataProcess.RBuff)[8];
-                DataProcess.SourceTempLevel = (sbyte)((byte[])DataProcess.RBuff)[7];
+                DataProcess.DeviceTempLevel = (sbyte)DataProcess.RBuff[8];
+                DataProcess.SourceTempLevel = (sbyte)DataProcess.RBuff[7];
 
                 return true;
             }
@@ -893,8 +893,8 @@ namespace CPDAInterface
                 }
                 else
                 {
-                    DataProcess.SourceOverHeat = (sbyte)((byte[])DataProcess.RBuff)[8];
-                    DataProcess.SourceHumLevel = (sbyte)((byte[])DataProcess.RBuff)[7];
+                    DataProcess.SourceOverHeat = (sbyte)DataProcess.RBuff[8];
+                    DataProcess.SourceHumLevel = (sbyte)DataProcess.RBuff[7];
                 }
 
                 return true;
@@ -954,7 +954,7 @@ namespace CPDAInterface
 
                     for (ind = 0; ind < len; ind++)
                     {
-                        data[Shift2] = ((byte[])DataProcess.RBuff)[ind + 10];
+                        data[Shift2] = DataProcess.RBuff[ind + 10];
                         Shift2++;
                         percent = (byte)((Shift2 * 100) / Size);
                     }
@@ -986,7 +986,7 @@ namespace CPDAInterface
 
                 for (ind = 0; ind < Marshal.SizeOf(TestHdr); ind++)
                 {
-                    data[ind] = ((byte[])DataProcess.RBuff)[ind + 10];
+                    data[ind] = DataProcess.RBuff[ind + 10];
                 }
                 GCHandle hunk = GCHandle.Alloc(data, GCHandleType.Pinned);
                 TestHdr = (TTestHdr)Marshal.PtrToStructure(hunk.AddrOfPinnedObject(), typeof(TTestHdr));
@@ -1019,7 +1019,7 @@ namespace CPDAInterface
                     rBuffer = new byte[DataProcess.dataLen];
                     for (int ind = 0; ind < DataProcess.dataLen - 4; ind++)
                     {
-                        rBuffer[ind] = ((byte[])DataProcess.RBuff)[ind + 14];
+                        rBuffer[ind] = DataProcess.RBuff[ind + 14];
                     }
                     return DataProcess.dataLen - 4;
                 }
@@ -1032,7 +1032,7 @@ namespace CPDAInterface
                     rBuffer = new byte[DataProcess.dataLen];
                     for (int ind = 0; ind < DataProcess.dataLen - 4; ind++)
                     {
-                        rBuffer[ind] = ((byte[])DataProcess.RBuff)[ind + 14];
+                        rBuffer[ind] = DataProcess.RBuff[ind + 14];
                     }
                     return DataProcess.dataLen - 4;
                 }
@@ -1055,7 +1055,7 @@ namespace CPDAInterface
 
                 for (ind = 0; ind < Marshal.SizeOf(Hdr0); ind++)
                 {
-                    data[ind] = ((byte[])DataProcess.RBuff)[ind + 14];
+                    data[ind] = DataProcess.RBuff[ind + 14];
                 }
                 GCHandle hunk = GCHandle.Alloc(data, GCHandleType.Pinned);
                 Hdr0 = (Hdr)Marshal.PtrToStructure(hunk.AddrOfPinnedObject(), typeof(Hdr));
@@ -1292,7 +1292,7 @@ namespace CPDAInterface
             {
                 // The frequency is a little-endian 16-bit value at bytes 8 and 9, in tenths. For
                 // example, 500 gives 50.0.
-                DataProcess.FreqZarad = (((byte[])DataProcess.RBuff)[8] + ((byte[])DataProcess.RBuff)[9] * 256) / 10.0f;
+                DataProcess.FreqZarad = (DataProcess.RBuff[8] + DataProcess.RBuff[9] * 256) / 10.0f;
                 if (DataProcess.dataLen > 0)
                 {
                     for (int ind = 0; ind < DataProcess.dataLen / 2; ind++)
@@ -1317,7 +1317,7 @@ namespace CPDAInterface
             if (DataProcess.SendCommand(0x3044, (ushort)currPeriod, 0, 0, null, true))
             {
                 // Same layout as in GetZarad, but divided by 6.
-                DataProcess.FreqPeriod = (((byte[])DataProcess.RBuff)[8] + ((byte[])DataProcess.RBuff)[9] * 256) / 6.0f;
+                DataProcess.FreqPeriod = (DataProcess.RBuff[8] + DataProcess.RBuff[9] * 256) / 6.0f;
                 if (DataProcess.dataLen > 0)
                 {
                     for (int ind = 0; ind < DataProcess.dataLen / 2; ind++)
@@ -1328,7 +1328,7 @@ namespace CPDAInterface
                 }
                 // A non-zero 16-bit value in bytes 6 and 7 marks the last block. Period then holds
                 // the total number of samples received.
-                if (((byte[])DataProcess.RBuff)[6] + ((byte[])DataProcess.RBuff)[7] * 256 > 0)
+                if (DataProcess.RBuff[6] + DataProcess.RBuff[7] * 256 > 0)
                 {
                     Period = currPeriod;
                     DataProcess.PeriodDone = true;

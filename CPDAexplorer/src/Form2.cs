@@ -592,9 +592,9 @@ namespace CPDAexplorer
                     chv1.Visible = true;
                     // Highlights the program step now running and restores the previous step's
                     // background, so only one row is marked.
-                    listViewProg.Items[(int)numPr].BackColor = System.Drawing.Color.Coral;
+                    listViewProg.Items[numPr].BackColor = System.Drawing.Color.Coral;
                     if (numPr > 0) listViewProg.Items[numPr - 1].BackColor = listViewProg.BackColor;
-                    listViewProg.Items[(int)numPr].EnsureVisible();
+                    listViewProg.Items[numPr].EnsureVisible();
                 }
                 else chv1.Visible = false;
                 #region ProgResults
@@ -620,7 +620,7 @@ namespace CPDAexplorer
 
 
                     EnableMeasurementControls(true);
-                    listViewProg.Items[(int)numPr].BackColor = listViewProg.BackColor;
+                    listViewProg.Items[numPr].BackColor = listViewProg.BackColor;
                     numPr = 0;
                     if (dimCode == 1) ListBoxItemsAdd(Resources.strMeasEndedLineNotCharge_ + "[" + DateTime.Now.ToString() + "]");
                     if (dimCode == 3) ListBoxItemsAdd(Resources.strMeasEndedGegNoise_ + "[" + DateTime.Now.ToString() + "]");
