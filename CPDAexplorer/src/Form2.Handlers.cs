@@ -802,8 +802,8 @@ namespace CPDAexplorer
         }
 
         /// <summary>
-        /// Uo (V, 1..200000) or the pause (s, 0..3600) from its box into Setup.Prog; the existing
-        /// message on a wrong value.
+        /// Uo (V, 1..200000) or the pause (s, 0..3600) from its box into Setup.Prog; a wrong value
+        /// shows strEnterInvalidUo or strEnterInvalidPause.
         /// </summary>
         private bool CheckUoPause(TextBox t)
         {
