@@ -1,7 +1,10 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Collections.Generic;
+using System.Net;
 
 namespace CPDAexplorer
 {
@@ -26,6 +29,7 @@ namespace CPDAexplorer
 			//читаем масив из файла
 			Stream file=File.OpenRead(FileName);
 			BinaryFormatter bf = new BinaryFormatter();
+			bf.Binder = new FileTypesBinder();
 			
             try
 			{
@@ -45,6 +49,7 @@ namespace CPDAexplorer
 			//читаем масив из файла
 			Stream file=File.OpenRead(FileName);
 			BinaryFormatter bf = new BinaryFormatter();
+			bf.Binder = new FileTypesBinder();
 			
             try
 			{
@@ -61,5 +66,30 @@ namespace CPDAexplorer
 			}
 		}
 
+	}
+
+	/// <summary>
+	/// Binds only the types that the program's files hold: its own and CPDAInterface's, lists of
+	/// them, the report's bitmaps and the device's address. A file that names any other type is
+	/// not read: the load fails as one of an invalid format.
+	/// </summary>
+	class FileTypesBinder : SerializationBinder
+	{
+		static readonly Type[] frameworkTypes = { typeof(List<>), typeof(System.Drawing.Bitmap), typeof(IPEndPoint), typeof(IPAddress), typeof(System.Net.Sockets.AddressFamily) };
+
+		public override Type BindToType(string assemblyName, string typeName)
+		{
+			Type t = Type.GetType(typeName + ", " + assemblyName);
+			if (!Allowed(t)) throw new SerializationException(typeName);
+			return t;
+		}
+
+		static bool Allowed(Type t)
+		{
+			if (t == null) return false;
+			if (t.IsArray) return Allowed(t.GetElementType());
+			if (t.IsGenericType) return Array.IndexOf(frameworkTypes, t.GetGenericTypeDefinition()) >= 0 && Array.TrueForAll(t.GetGenericArguments(), Allowed);
+			return t.IsPrimitive || t == typeof(string) || t.Assembly == typeof(FileHandler).Assembly || t.Assembly == typeof(CPDAInterface.cpdaControls).Assembly || Array.IndexOf(frameworkTypes, t) >= 0;
+		}
 	}
 }

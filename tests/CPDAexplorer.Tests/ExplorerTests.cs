@@ -110,9 +110,9 @@ namespace CPDAexplorer.Tests
         }
 
         /// <summary>
-        /// Runs action while a timer answers the first modal window that appears.
+        /// Runs action while a timer answers the modal windows that appear, until answer returns true.
         /// </summary>
-        private static void Answer(Action action, Func<Form, bool> answer)
+        internal static void Answer(Action action, Func<Form, bool> answer)
         {
             Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>

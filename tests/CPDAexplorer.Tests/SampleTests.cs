@@ -149,6 +149,15 @@ namespace CPDAexplorer.Tests
                 Assert.Equal(2 * Pulses - 2, q.NoEvaluate);
                 Assert.Single(q.AControl);
             }
+
+            // A file holding a type that no file of the program holds is refused as an invalid file.
+            string other = Path.Combine(basePath, "other.pdp");
+            o = new System.Collections.ArrayList { "x" };
+            new FileHandler().SaveFile(ref o, other);
+            bool loaded = true;
+            ExplorerTests.Answer(() => loaded = new FileHandler().LoadFileWithError(out back, other), d => { d.Close(); return false; });
+            Assert.False(loaded);
+            Assert.Null(back);
         }
 
         [Fact]
