@@ -351,7 +351,7 @@ namespace CPDAexplorer
                         var_norma1 = "720-5000";
                         var_norma2 = "5000-8400";
                         var_norma3 = ">8400";
-                        var_Itype = Properties.Resources.strXPLE6kV;
+                        var_Itype = "ПВХ 6 кВ";
                         var_norma1VLY = ">3.3";
                         var_norma2VLY = "2.6-3.3";
                         var_norma3VLY = "1.4-2.6";

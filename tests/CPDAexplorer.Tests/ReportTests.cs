@@ -91,7 +91,8 @@ namespace CPDAexplorer.Tests
             int images;
             string text = Text(out images);
             Assert.Contains("<720", text);
-            Assert.Contains("6кВ", text);
+            Assert.Contains("ПВХ 6 кВ", text);
+            Assert.DoesNotContain("По 6кВ", text);
             Assert.DoesNotContain("35кВ", text);
         }
     }
