@@ -664,12 +664,11 @@ namespace CPDAexplorer
             b = Graph.resizedImage(b, ratio, ratio, System.Drawing.Drawing2D.InterpolationMode.Bicubic);
 
             printPreviewDialog1.Document = printDocument1;
-            printPreviewDialog1.ShowDialog();
-            // The printer settings from printDialog1 are applied after the preview closes. Print
-            // then runs whatever the preview returned.
+            // The printer settings from printDialog1 are applied before the preview, whose own Print
+            // button sends the page to the printer; closing the preview prints nothing.
             printDocument1.PrinterSettings = printDialog1.PrinterSettings;
             printDocument1.DocumentName = "Image of PD-diagram";
-            printDocument1.Print();
+            printPreviewDialog1.ShowDialog();
         }
 
         private void настройкиПечатиToolStripMenuItem_Click(object sender, EventArgs e)

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing.Printing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -158,6 +159,21 @@ namespace CPDAexplorer.Tests
             ExplorerTests.Answer(() => loaded = new FileHandler().LoadFileWithError(out back, other), d => { d.Close(); return false; });
             Assert.False(loaded);
             Assert.Null(back);
+        }
+
+        [Fact]
+        public void PrintMenu_PreviewClosedWithoutPrinting_SendsNothingToThePrinter()
+        {
+            using (SampleForm f = new SampleForm(BuildSample(), "", false, PS))
+            {
+                f.Show();
+                System.Collections.Generic.List<PrintAction> jobs = new System.Collections.Generic.List<PrintAction>();
+                Field<PrintDocument>(f, "printDocument1").BeginPrint += (s, e) => jobs.Add(e.PrintAction);
+                // The preview that Отправить на печать shows is closed without printing.
+                ExplorerTests.Answer(() => typeof(SampleForm).GetMethod("отправитьНаПечатьToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty }),
+                    d => { d.Close(); return true; });
+                Assert.All(jobs, job => Assert.Equal(PrintAction.PrintToPreview, job));
+            }
         }
 
         [Fact]
