@@ -65,7 +65,7 @@ namespace CPDAexplorer.Tests
             return (T)f.GetValue(o);
         }
 
-        private static void Call(object o, string name, params object[] args)
+        internal static void Call(object o, string name, params object[] args)
         {
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }

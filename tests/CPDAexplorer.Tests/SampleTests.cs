@@ -170,8 +170,7 @@ namespace CPDAexplorer.Tests
                 System.Collections.Generic.List<PrintAction> jobs = new System.Collections.Generic.List<PrintAction>();
                 Field<PrintDocument>(f, "printDocument1").BeginPrint += (s, e) => jobs.Add(e.PrintAction);
                 // The preview that Отправить на печать shows is closed without printing.
-                ExplorerTests.Answer(() => typeof(SampleForm).GetMethod("отправитьНаПечатьToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty }),
-                    d => { d.Close(); return true; });
+                ExplorerTests.Answer(() => ExplorerTests.Call(f, "отправитьНаПечатьToolStripMenuItem_Click", f, EventArgs.Empty), d => { d.Close(); return true; });
                 Assert.All(jobs, job => Assert.Equal(PrintAction.PrintToPreview, job));
             }
         }
